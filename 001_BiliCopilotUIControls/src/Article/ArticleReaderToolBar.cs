@@ -1,0 +1,18 @@
+namespace BiliCopilot.UI.Controls.Article
+{
+    /// <summary>
+    /// Tool bar of the article reader.
+    /// </summary>
+    public sealed partial class ArticleReaderToolBar : global::BiliCopilot.UI.Controls.Article.ArticleReaderPageControlBase
+    {
+        /// <summary>
+        /// ArticleReaderToolBar
+        /// </summary>
+        public ArticleReaderToolBar()
+        {
+            // Builds the buttons and bindings from the XAML; must run before anything touches
+            // them.
+            InitializeComponent();
+        }
+    }
+}

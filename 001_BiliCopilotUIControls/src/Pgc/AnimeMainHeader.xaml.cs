@@ -1,0 +1,17 @@
+namespace BiliCopilot.UI.Controls.Pgc
+{
+    /// <summary>
+    /// 动画页面的主头部控件.
+    /// </summary>
+    public sealed partial class AnimeMainHeader : global::BiliCopilot.UI.Controls.Pgc.AnimePageControlBase
+    {
+        /// <summary>
+        /// AnimeMainHeader.
+        /// </summary>
+        public AnimeMainHeader()
+        {
+            // Builds the XAML tree and its x:Bind bindings to ViewModel.
+            InitializeComponent();
+        }
+    }
+}
