@@ -1,0 +1,29 @@
+using BiliCopilot.UI.Extensions;
+using Brirezo.BiliKernel;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.UI.Xaml;
+
+namespace BiliCopilot.UI;
+
+/// <summary>
+/// The app: builds the services and opens the main window.
+/// </summary>
+public partial class App : Application
+{
+    private Window _window;
+
+    /// <summary>
+    /// Initializes a new instance of the <see cref="App"/> class.
+    /// </summary>
+    public App() => InitializeComponent();
+
+    /// <inheritdoc/>
+    protected override void OnLaunched(LaunchActivatedEventArgs args)
+    {
+        GlobalDependencies.ServiceProvider = new ServiceCollection()
+            .AddBiliCopilot(BiliKernelData.Load(Path.Combine(AppContext.BaseDirectory, "seed.json")))
+            .BuildServiceProvider();
+        _window = new MainWindow();
+        _window.Activate();
+    }
+}

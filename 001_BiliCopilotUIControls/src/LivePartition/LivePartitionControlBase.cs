@@ -1,0 +1,21 @@
+using BiliCopilot.UI.ViewModels.Components;
+using BiliCopilot.UI.ViewModels.View;
+using Brirezo.WinUI.Share.Base;
+
+namespace BiliCopilot.UI.Controls.LivePartition;
+
+/// <summary>
+/// <see cref="LivePartitionPageViewModel"/> 的控件基类.
+/// </summary>
+public abstract class LivePartitionPageControlBase : LayoutUserControlBase<LivePartitionPageViewModel>
+{
+    /// <summary>
+    /// Initializes a new instance of the <see cref="LivePartitionPageControlBase"/> class.
+    /// </summary>
+    protected LivePartitionPageControlBase() => ViewModel = GlobalDependencies.Get<LivePartitionPageViewModel>(this);
+}
+
+/// <summary>
+/// <see cref="LivePartitionDetailViewModel"/> 的控件基类.
+/// </summary>
+public abstract class LivePartitionDetailControlBase : LayoutUserControlBase<LivePartitionDetailViewModel>;

@@ -1,0 +1,21 @@
+using BiliCopilot.UI.ViewModels.View;
+using Brirezo.BiliKernel;
+using Brirezo.BiliKernel.Bili.Live;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace BiliCopilot.UI.Extensions;
+
+/// <summary>
+/// The app's service registration.
+/// </summary>
+public static class AppServiceExtensions
+{
+    /// <summary>
+    /// Registers the kernel services over <paramref name="data"/> and the view models.
+    /// </summary>
+    public static IServiceCollection AddBiliCopilot(this IServiceCollection services, BiliKernelData data)
+        => services
+            .AddSingleton(data)
+            .AddSingleton<ILiveDiscoveryService, LiveDiscoveryService>()
+            .AddSingleton<LivePartitionPageViewModel>();
+}

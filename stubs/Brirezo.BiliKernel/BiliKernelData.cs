@@ -1,0 +1,18 @@
+// Stand-in for the site's kernel: the in-memory data that the stand-in services serve and change.
+using System.Text.Json;
+using Brirezo.BiliKernel.Models;
+
+namespace Brirezo.BiliKernel;
+
+/// <summary>
+/// Everything the stand-in services know. The start loads it from seed.json; tests build their own.
+/// </summary>
+public sealed class BiliKernelData
+{
+    public List<Partition> LivePartitions { get; set; } = [];
+
+    public List<LiveInformation> Lives { get; set; } = [];
+
+    public static BiliKernelData Load(string path)
+        => JsonSerializer.Deserialize<BiliKernelData>(File.ReadAllText(path), JsonSerializerOptions.Web);
+}
