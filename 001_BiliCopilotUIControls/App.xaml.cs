@@ -10,6 +10,11 @@ namespace BiliCopilot.UI;
 /// </summary>
 public partial class App : Application
 {
+    /// <summary>
+    /// The app's folder in the user's local application data.
+    /// </summary>
+    public static readonly string AppDataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "BiliCopilot");
+
     private Window _window;
 
     /// <summary>
@@ -21,7 +26,7 @@ public partial class App : Application
     protected override void OnLaunched(LaunchActivatedEventArgs args)
     {
         GlobalDependencies.ServiceProvider = new ServiceCollection()
-            .AddBiliCopilot(BiliKernelData.Load(Path.Combine(AppContext.BaseDirectory, "seed.json")))
+            .AddBiliCopilot(BiliKernelData.Load(Path.Combine(AppContext.BaseDirectory, "seed.json")), AppDataFolder)
             .BuildServiceProvider();
         _window = new MainWindow();
         _window.Activate();

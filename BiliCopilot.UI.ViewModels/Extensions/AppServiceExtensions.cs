@@ -1,3 +1,4 @@
+using BiliCopilot.UI.Models;
 using BiliCopilot.UI.ViewModels.View;
 using Brirezo.BiliKernel;
 using Brirezo.BiliKernel.Bili.Live;
@@ -11,11 +12,14 @@ namespace BiliCopilot.UI.Extensions;
 public static class AppServiceExtensions
 {
     /// <summary>
-    /// Registers the kernel services over <paramref name="data"/> and the view models.
+    /// Registers the kernel services over <paramref name="data"/>, the settings of <paramref name="appDataFolder"/> and the view models.
     /// </summary>
-    public static IServiceCollection AddBiliCopilot(this IServiceCollection services, BiliKernelData data)
+    public static IServiceCollection AddBiliCopilot(this IServiceCollection services, BiliKernelData data, string appDataFolder)
         => services
             .AddSingleton(data)
+            .AddSingleton(new SettingsStore(appDataFolder))
+            .AddSingleton<Launcher>()
+            .AddSingleton<SettingsPageViewModel>()
             .AddSingleton<ILiveDiscoveryService, LiveDiscoveryService>()
             .AddSingleton<LivePartitionPageViewModel>();
 }

@@ -1,0 +1,74 @@
+using BiliCopilot.UI.Models;
+using BiliCopilot.UI.Models.Constants;
+using BiliCopilot.UI.ViewModels.View;
+
+namespace BiliCopilot.Tests;
+
+public class SettingsTests
+{
+    private static SettingsPageViewModel Open(string folder) => TestApp.Start(folder: folder).Get<SettingsPageViewModel>();
+
+    [Fact]
+    public void ASwitchIsWhatANewViewModelReads()
+    {
+        var folder = TestApp.NewFolder();
+        var vm = Open(folder);
+        vm.AutoPlayNext = false;
+        vm.IsLiveNavVisible = false;
+        Assert.False(Open(folder).AutoPlayNext);
+        Assert.False(Open(folder).IsLiveNavVisible);
+    }
+
+    [Fact]
+    public void AChoiceIsWhatANewViewModelReads()
+    {
+        var folder = TestApp.NewFolder();
+        Open(folder).PreferCodec = PreferCodecType.AV1;
+        Assert.Equal(PreferCodecType.AV1, Open(folder).PreferCodec);
+    }
+
+    [Fact]
+    public void ANumberIsWhatANewViewModelReads()
+    {
+        var folder = TestApp.NewFolder();
+        Open(folder).SingleFastForwardAndRewindSpan = 12.5;
+        Assert.Equal(12.5, Open(folder).SingleFastForwardAndRewindSpan);
+    }
+
+    [Fact]
+    public void WithNoSettingsFileTheDefaults()
+    {
+        var folder = TestApp.NewFolder();
+        var vm = Open(folder);
+        Assert.True(vm.IsAIStreamingResponse);
+        Assert.False(vm.NoP2P);
+        Assert.Equal(PlayerType.Island, vm.PlayerType);
+        Assert.Equal(30, vm.SingleFastForwardAndRewindSpan);
+        Assert.False(File.Exists(Path.Combine(folder, "settings.json")));
+    }
+
+    [Fact]
+    public void PlayerTypeFlagsFollowThePlayerType()
+    {
+        var vm = Open(TestApp.NewFolder());
+        var changed = new List<string>();
+        vm.PropertyChanged += (_, e) => changed.Add(e.PropertyName);
+        Assert.Equal((true, false, false), (vm.IsIslandPlayerType, vm.IsExternalPlayerType, vm.IsMpvCustomOptionVisible));
+        vm.PlayerType = PlayerType.External;
+        Assert.Equal((false, true, false), (vm.IsIslandPlayerType, vm.IsExternalPlayerType, vm.IsMpvCustomOptionVisible));
+        vm.PlayerType = PlayerType.Mpv;
+        Assert.Equal((false, false, true), (vm.IsIslandPlayerType, vm.IsExternalPlayerType, vm.IsMpvCustomOptionVisible));
+        Assert.Contains(nameof(vm.IsMpvCustomOptionVisible), changed);
+    }
+
+    [Fact]
+    public void OpenMpvConfigCreatesTheFileAndOpensIt()
+    {
+        var provider = TestApp.Start();
+        var vm = provider.Get<SettingsPageViewModel>();
+        vm.OpenMpvConfigCommand.Execute(null);
+        var opened = Assert.Single(((RecordingLauncher)provider.Get<Launcher>()).Opened);
+        Assert.Equal("mpv.conf", Path.GetFileName(opened));
+        Assert.True(File.Exists(opened));
+    }
+}
