@@ -1,5 +1,6 @@
 using BiliCopilot.UI.Extensions;
 using Brirezo.BiliKernel;
+using Brirezo.BiliKernel.Resolvers.WinUIToken;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.UI.Xaml;
 
@@ -27,6 +28,7 @@ public partial class App : Application
     {
         GlobalDependencies.ServiceProvider = new ServiceCollection()
             .AddBiliCopilot(BiliKernelData.Load(Path.Combine(AppContext.BaseDirectory, "seed.json")), AppDataFolder)
+            .AddSingleton<IBiliTokenResolver>(new WinUITokenResolver(AppDataFolder))
             .BuildServiceProvider();
         _window = new MainWindow();
         _window.Activate();

@@ -1,7 +1,9 @@
 using BiliCopilot.UI.Models;
+using BiliCopilot.UI.ViewModels.Components;
 using BiliCopilot.UI.ViewModels.View;
 using Brirezo.BiliKernel;
 using Brirezo.BiliKernel.Bili.Live;
+using Brirezo.BiliKernel.Bili.User;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace BiliCopilot.UI.Extensions;
@@ -21,5 +23,8 @@ public static class AppServiceExtensions
             .AddSingleton<Launcher>()
             .AddSingleton<SettingsPageViewModel>()
             .AddSingleton<ILiveDiscoveryService, LiveDiscoveryService>()
+            .AddSingleton<IUserService, UserService>()
+            .AddSingleton<AccountViewModel>()
+            .AddSingleton<FollowsPageViewModel>()
             .AddSingleton<LivePartitionPageViewModel>();
 }

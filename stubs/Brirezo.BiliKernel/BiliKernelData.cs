@@ -13,6 +13,10 @@ public sealed class BiliKernelData
 
     public List<LiveInformation> Lives { get; set; } = [];
 
+    public MyProfile MyProfile { get; set; }
+
+    public List<FollowGroup> FollowGroups { get; set; } = [];
+
     public static BiliKernelData Load(string path)
         => JsonSerializer.Deserialize<BiliKernelData>(File.ReadAllText(path), JsonSerializerOptions.Web);
 }

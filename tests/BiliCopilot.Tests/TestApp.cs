@@ -1,6 +1,7 @@
 using BiliCopilot.UI.Extensions;
 using BiliCopilot.UI.Models;
 using Brirezo.BiliKernel;
+using Brirezo.BiliKernel.Resolvers.WinUIToken;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace BiliCopilot.Tests;
@@ -11,10 +12,14 @@ namespace BiliCopilot.Tests;
 internal static class TestApp
 {
     public static IServiceProvider Start(BiliKernelData data = null, string folder = null)
-        => new ServiceCollection()
-            .AddBiliCopilot(data ?? new BiliKernelData(), folder ?? NewFolder())
+    {
+        folder ??= NewFolder();
+        return new ServiceCollection()
+            .AddBiliCopilot(data ?? new BiliKernelData(), folder)
+            .AddSingleton<IBiliTokenResolver>(new WinUITokenResolver(folder))
             .AddSingleton<Launcher, RecordingLauncher>()
             .BuildServiceProvider();
+    }
 
     public static string NewFolder() => Directory.CreateTempSubdirectory("bilicopilot-").FullName;
 

@@ -1,0 +1,24 @@
+// Stand-in for the site's kernel: the signed-in user's profile and relations, served from memory.
+using Brirezo.BiliKernel.Models;
+
+namespace Brirezo.BiliKernel.Bili.User;
+
+/// <summary>
+/// The signed-in user's profile and relations.
+/// </summary>
+public interface IUserService
+{
+    Task<MyProfile> GetMyProfileAsync(CancellationToken cancellationToken = default);
+
+    Task<IReadOnlyList<FollowGroup>> GetFollowGroupsAsync(CancellationToken cancellationToken = default);
+}
+
+/// <inheritdoc/>
+public sealed class UserService(BiliKernelData data) : IUserService
+{
+    public Task<MyProfile> GetMyProfileAsync(CancellationToken cancellationToken = default)
+        => Task.FromResult(data.MyProfile);
+
+    public Task<IReadOnlyList<FollowGroup>> GetFollowGroupsAsync(CancellationToken cancellationToken = default)
+        => Task.FromResult<IReadOnlyList<FollowGroup>>([.. data.FollowGroups]);
+}
