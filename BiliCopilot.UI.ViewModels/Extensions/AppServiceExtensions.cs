@@ -2,7 +2,9 @@ using BiliCopilot.UI.Models;
 using BiliCopilot.UI.ViewModels.Components;
 using BiliCopilot.UI.ViewModels.View;
 using Brirezo.BiliKernel;
+using Brirezo.BiliKernel.Bili.AI;
 using Brirezo.BiliKernel.Bili.Live;
+using Brirezo.BiliKernel.Bili.Player;
 using Brirezo.BiliKernel.Bili.User;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -24,6 +26,10 @@ public static class AppServiceExtensions
             .AddSingleton<SettingsPageViewModel>()
             .AddSingleton<ILiveDiscoveryService, LiveDiscoveryService>()
             .AddSingleton<IUserService, UserService>()
+            .AddSingleton<IPlayerService, PlayerService>()
+            .AddSingleton<IAIChatService, AIChatService>()
+            .AddTransient<AIViewModel>()
+            .AddSingleton<VideoPlayerPageViewModel>()
             .AddSingleton<AccountViewModel>()
             .AddSingleton<FollowsPageViewModel>()
             .AddSingleton<LivePartitionPageViewModel>();

@@ -17,6 +17,12 @@ public sealed class BiliKernelData
 
     public List<FollowGroup> FollowGroups { get; set; } = [];
 
+    public List<VideoInformation> Videos { get; set; } = [];
+
+    public List<VideoSeason> VideoSeasons { get; set; } = [];
+
+    public List<CommentInformation> Comments { get; set; } = [];
+
     public static BiliKernelData Load(string path)
         => JsonSerializer.Deserialize<BiliKernelData>(File.ReadAllText(path), JsonSerializerOptions.Web);
 }

@@ -1,0 +1,25 @@
+using CommunityToolkit.Mvvm.ComponentModel;
+
+namespace BiliCopilot.UI.ViewModels.Core;
+
+/// <summary>
+/// One subtitle line, shown from <see cref="Start"/> until <see cref="End"/> (seconds).
+/// </summary>
+public sealed record SubtitleLine(double Start, double End, string Text);
+
+/// <summary>
+/// The subtitle line at the playback position.
+/// </summary>
+public sealed partial class SubtitleViewModel : ObservableObject
+{
+    [ObservableProperty]
+    private string _currentSubtitle = string.Empty;
+
+    public IReadOnlyList<SubtitleLine> Lines { get; set; } = [];
+
+    /// <summary>
+    /// Shows the line whose span holds <paramref name="seconds"/>; nothing between lines.
+    /// </summary>
+    public void UpdatePosition(double seconds)
+        => CurrentSubtitle = Lines.FirstOrDefault(p => p.Start <= seconds && seconds < p.End)?.Text ?? string.Empty;
+}
