@@ -30,6 +30,7 @@ public static class AppServiceExtensions
             .AddSingleton<IAIChatService, AIChatService>()
             .AddTransient<AIViewModel>()
             .AddSingleton<VideoPlayerPageViewModel>()
+            .AddSingleton<WebDavPlayerPageViewModel>()
             .AddSingleton<AccountViewModel>()
             .AddSingleton<FollowsPageViewModel>()
             .AddSingleton<LivePartitionPageViewModel>();
