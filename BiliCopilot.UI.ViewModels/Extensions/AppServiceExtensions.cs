@@ -3,6 +3,8 @@ using BiliCopilot.UI.ViewModels.Components;
 using BiliCopilot.UI.ViewModels.View;
 using Brirezo.BiliKernel;
 using Brirezo.BiliKernel.Bili.AI;
+using Brirezo.BiliKernel.Bili.Article;
+using Brirezo.BiliKernel.Bili.Entertainment;
 using Brirezo.BiliKernel.Bili.Live;
 using Brirezo.BiliKernel.Bili.Player;
 using Brirezo.BiliKernel.Bili.User;
@@ -28,9 +30,16 @@ public static class AppServiceExtensions
             .AddSingleton<IUserService, UserService>()
             .AddSingleton<IPlayerService, PlayerService>()
             .AddSingleton<IAIChatService, AIChatService>()
+            .AddSingleton<IEntertainmentService, EntertainmentService>()
+            .AddSingleton<IArticleService, ArticleService>()
             .AddTransient<AIViewModel>()
             .AddSingleton<VideoPlayerPageViewModel>()
             .AddSingleton<WebDavPlayerPageViewModel>()
+            .AddSingleton<AnimePageViewModel>()
+            .AddSingleton<CinemaPageViewModel>()
+            .AddSingleton<PgcPlayerPageViewModel>()
+            .AddSingleton<LivePlayerPageViewModel>()
+            .AddSingleton<ArticleReaderPageViewModel>()
             .AddSingleton<AccountViewModel>()
             .AddSingleton<FollowsPageViewModel>()
             .AddSingleton<LivePartitionPageViewModel>();

@@ -23,6 +23,17 @@ public sealed class BiliKernelData
 
     public List<CommentInformation> Comments { get; set; } = [];
 
+    public List<SeasonInformation> Seasons { get; set; } = [];
+
+    public List<TimelineInformation> Timelines { get; set; } = [];
+
+    public List<ArticleInformation> Articles { get; set; } = [];
+
+    /// <summary>
+    /// Ids of the users that the signed-in user follows.
+    /// </summary>
+    public List<string> Followings { get; set; } = [];
+
     public static BiliKernelData Load(string path)
         => JsonSerializer.Deserialize<BiliKernelData>(File.ReadAllText(path), JsonSerializerOptions.Web);
 }

@@ -11,7 +11,6 @@ using Windows.Foundation.Collections;
 using BiliCopilot.UI.ViewModels.View;
 using BiliCopilot.UI.Models.Constants;
 using Brirezo.WinUI.Share.Base;
-using Brirezo.WinUI.Share.Models;
 using Brirezo.BiliKernel.Bili.User;
 namespace BiliCopilot.UI.Controls.Player;
 public sealed partial class PgcDescriptorControl : PgcPlayerPageControlBase

@@ -29,3 +29,13 @@ public abstract class VideoPartsSectionBase : LayoutUserControlBase<VideoPlayerP
 /// 推荐视频区块基类.
 /// </summary>
 public abstract class VideoRecommendSectionBase : LayoutUserControlBase<VideoPlayerRecommendSectionDetailViewModel>;
+
+/// <summary>
+/// <see cref="PgcPlayerPageViewModel"/> 的控件基类，视图模型由父级传入.
+/// </summary>
+public abstract class PgcPlayerPageControlBase : LayoutUserControlBase<PgcPlayerPageViewModel>;
+
+/// <summary>
+/// <see cref="LivePlayerPageViewModel"/> 的控件基类，视图模型由父级传入.
+/// </summary>
+public abstract class LivePlayerPageControlBase : LayoutUserControlBase<LivePlayerPageViewModel>;

@@ -70,3 +70,12 @@ public enum MTCBehavior
     Always,
     Never,
 }
+
+/// <summary>
+/// 追番或追剧.
+/// </summary>
+public enum PgcFavoriteType
+{
+    Anime,
+    Cinema,
+}

@@ -11,6 +11,13 @@ public interface IUserService
     Task<MyProfile> GetMyProfileAsync(CancellationToken cancellationToken = default);
 
     Task<IReadOnlyList<FollowGroup>> GetFollowGroupsAsync(CancellationToken cancellationToken = default);
+
+    Task<bool> IsFollowingAsync(string userId, CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// Follows or unfollows the user.
+    /// </summary>
+    Task FollowAsync(string userId, bool follow, CancellationToken cancellationToken = default);
 }
 
 /// <inheritdoc/>
@@ -21,4 +28,18 @@ public sealed class UserService(BiliKernelData data) : IUserService
 
     public Task<IReadOnlyList<FollowGroup>> GetFollowGroupsAsync(CancellationToken cancellationToken = default)
         => Task.FromResult<IReadOnlyList<FollowGroup>>([.. data.FollowGroups]);
+
+    public Task<bool> IsFollowingAsync(string userId, CancellationToken cancellationToken = default)
+        => Task.FromResult(data.Followings.Contains(userId));
+
+    public Task FollowAsync(string userId, bool follow, CancellationToken cancellationToken = default)
+    {
+        data.Followings.Remove(userId);
+        if (follow)
+        {
+            data.Followings.Add(userId);
+        }
+
+        return Task.CompletedTask;
+    }
 }

@@ -1,0 +1,50 @@
+// Stand-in for the site's kernel: articles and the signed-in user's like and favourite of them, kept in memory.
+using Brirezo.BiliKernel.Models;
+
+namespace Brirezo.BiliKernel.Bili.Article;
+
+public interface IArticleService
+{
+    Task<ArticleInformation> GetArticleAsync(string articleId, CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// Likes or unlikes the article; returns it with its new count.
+    /// </summary>
+    Task<ArticleInformation> LikeAsync(string articleId, bool isLike, CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// Adds it to or removes it from the favourites; returns it with its new count.
+    /// </summary>
+    Task<ArticleInformation> FavoriteAsync(string articleId, bool isFavorite, CancellationToken cancellationToken = default);
+}
+
+/// <inheritdoc/>
+public sealed class ArticleService(BiliKernelData data) : IArticleService
+{
+    public Task<ArticleInformation> GetArticleAsync(string articleId, CancellationToken cancellationToken = default)
+        => Task.FromResult(data.Articles.FirstOrDefault(p => p.Id == articleId) ?? throw new KeyNotFoundException($"No article {articleId}."));
+
+    public async Task<ArticleInformation> LikeAsync(string articleId, bool isLike, CancellationToken cancellationToken = default)
+    {
+        var article = await GetArticleAsync(articleId, cancellationToken);
+        if (article.IsLiked != isLike)
+        {
+            article.IsLiked = isLike;
+            article.LikeCount += isLike ? 1 : -1;
+        }
+
+        return article;
+    }
+
+    public async Task<ArticleInformation> FavoriteAsync(string articleId, bool isFavorite, CancellationToken cancellationToken = default)
+    {
+        var article = await GetArticleAsync(articleId, cancellationToken);
+        if (article.IsFavorited != isFavorite)
+        {
+            article.IsFavorited = isFavorite;
+            article.FavoriteCount += isFavorite ? 1 : -1;
+        }
+
+        return article;
+    }
+}
