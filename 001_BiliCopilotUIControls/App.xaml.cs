@@ -18,9 +18,6 @@ public partial class App : Application
 
     private Window _window;
 
-    /// <summary>
-    /// Initializes a new instance of the <see cref="App"/> class.
-    /// </summary>
     public App() => InitializeComponent();
 
     /// <inheritdoc/>

@@ -8,9 +8,6 @@ namespace BiliCopilot.UI;
 /// </summary>
 public sealed partial class MainWindow : Window
 {
-    /// <summary>
-    /// Initializes a new instance of the <see cref="MainWindow"/> class.
-    /// </summary>
     public MainWindow()
     {
         InitializeComponent();

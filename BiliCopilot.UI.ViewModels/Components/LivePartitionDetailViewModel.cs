@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using BiliCopilot.UI.Extensions;
 using BiliCopilot.UI.ViewModels.Items;
 using Brirezo.BiliKernel.Bili.Live;
 using CommunityToolkit.Mvvm.ComponentModel;
@@ -17,12 +18,5 @@ public sealed partial class LivePartitionDetailViewModel(PartitionItemViewModel 
 
     [RelayCommand]
     private async Task RefreshAsync()
-    {
-        var rooms = await service.GetPartitionLivesAsync(Partition.Data);
-        Rooms.Clear();
-        foreach (var room in rooms)
-        {
-            Rooms.Add(new LiveItemViewModel(room));
-        }
-    }
+        => Rooms.ReplaceWith((await service.GetPartitionLivesAsync(Partition.Data)).Select(p => new LiveItemViewModel(p)));
 }

@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using BiliCopilot.UI.Extensions;
 using BiliCopilot.UI.ViewModels.Items;
 using BiliCopilot.UI.ViewModels.View;
 using Brirezo.BiliKernel.Bili.Player;
@@ -87,11 +88,7 @@ public sealed partial class CommentMainViewModel(IPlayerService service, string 
     private async Task RefreshAsync()
     {
         IsLoading = true;
-        Comments.Clear();
-        foreach (var comment in await service.GetCommentsAsync(targetId))
-        {
-            Comments.Add(comment);
-        }
+        Comments.ReplaceWith(await service.GetCommentsAsync(targetId));
 
         IsLoading = false;
     }

@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using BiliCopilot.UI.Extensions;
 using Brirezo.BiliKernel.Bili.User;
 using Brirezo.BiliKernel.Models;
 using CommunityToolkit.Mvvm.ComponentModel;
@@ -23,11 +24,7 @@ public sealed partial class FollowsPageViewModel(IUserService userService) : Obs
     private async Task RefreshAsync()
     {
         var selectedId = SelectedGroup?.Id;
-        Groups.Clear();
-        foreach (var group in await userService.GetFollowGroupsAsync())
-        {
-            Groups.Add(group);
-        }
+        Groups.ReplaceWith(await userService.GetFollowGroupsAsync());
 
         SelectedGroup = Groups.FirstOrDefault(p => p.Id == selectedId) ?? Groups.FirstOrDefault();
     }

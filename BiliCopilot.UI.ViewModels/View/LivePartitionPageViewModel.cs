@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using BiliCopilot.UI.Extensions;
 using BiliCopilot.UI.ViewModels.Components;
 using BiliCopilot.UI.ViewModels.Items;
 using Brirezo.BiliKernel.Bili.Live;
@@ -50,15 +51,8 @@ public sealed partial class LivePartitionPageViewModel(ILiveDiscoveryService ser
         }
 
         _isInitialized = true;
-        foreach (var partition in await service.GetPartitionsAsync())
-        {
-            MainSections.Add(new PartitionItemViewModel(partition));
-        }
-
-        foreach (var room in await service.GetRecommendLivesAsync())
-        {
-            RecommendLives.Add(new LiveItemViewModel(room));
-        }
+        MainSections.ReplaceWith((await service.GetPartitionsAsync()).Select(p => new PartitionItemViewModel(p)));
+        RecommendLives.ReplaceWith((await service.GetRecommendLivesAsync()).Select(p => new LiveItemViewModel(p)));
     }
 
     /// <summary>

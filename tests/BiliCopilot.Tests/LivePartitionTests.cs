@@ -25,6 +25,7 @@ public class LivePartitionTests
     {
         var vm = TestApp.Start(Data()).Get<LivePartitionPageViewModel>();
         await vm.InitializeCommand.ExecuteAsync(null);
+        await vm.InitializeCommand.ExecuteAsync(null);
         Assert.Equal(["Games", "Events"], vm.MainSections.Select(p => p.Title));
         Assert.Equal(["shooter", "ranked"], vm.RecommendLives.Select(p => p.Data.Title));
 
@@ -54,15 +55,5 @@ public class LivePartitionTests
         Assert.Null(vm.SelectedDetail);
         Assert.False(vm.IsSubNavEnabled);
         Assert.Equal(0, vm.SubNavColumnWidth);
-    }
-
-    [Fact]
-    public async Task InitializeLoadsOnlyOnce()
-    {
-        var vm = TestApp.Start(Data()).Get<LivePartitionPageViewModel>();
-        await vm.InitializeCommand.ExecuteAsync(null);
-        await vm.InitializeCommand.ExecuteAsync(null);
-        Assert.Equal(2, vm.MainSections.Count);
-        Assert.Equal(2, vm.RecommendLives.Count);
     }
 }

@@ -8,9 +8,6 @@ namespace BiliCopilot.UI.Controls.Comment;
 /// </summary>
 public sealed partial class CommentMainPanel : CommentMainPanelBase
 {
-    /// <summary>
-    /// Initializes a new instance of the <see cref="CommentMainPanel"/> class.
-    /// </summary>
     public CommentMainPanel() => InitializeComponent();
 }
 

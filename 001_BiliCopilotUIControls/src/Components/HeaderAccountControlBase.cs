@@ -8,8 +8,5 @@ namespace BiliCopilot.UI.Controls.Components;
 /// </summary>
 public abstract class HeaderAccountControlBase : LayoutUserControlBase<AccountViewModel>
 {
-    /// <summary>
-    /// Initializes a new instance of the <see cref="HeaderAccountControlBase"/> class.
-    /// </summary>
     protected HeaderAccountControlBase() => ViewModel = GlobalDependencies.Get<AccountViewModel>(this);
 }

@@ -1,36 +1,7 @@
 using BiliCopilot.UI.Models.Constants;
-using Brirezo.BiliKernel.Models;
 using FluentIcons.Common;
 
 namespace BiliCopilot.UI.Converters;
-
-/// <summary>
-/// A series or film section to its title.
-/// </summary>
-public sealed class SectionTextConverter : SettingTextConverter
-{
-    protected override string GetText(object value) => value switch
-    {
-        EntertainmentType.Anime => "番剧索引",
-        EntertainmentType.Movie => "电影",
-        EntertainmentType.Tv => "电视剧",
-        EntertainmentType.Documentary => "纪录片",
-        _ => null,
-    };
-}
-
-/// <summary>
-/// Followed anime or cinema to its name.
-/// </summary>
-public sealed class TextConverter : SettingTextConverter
-{
-    protected override string GetText(object value) => value switch
-    {
-        PgcFavoriteType.Anime => "追番",
-        PgcFavoriteType.Cinema => "追剧",
-        _ => null,
-    };
-}
 
 /// <summary>
 /// Followed anime or cinema to its icon.

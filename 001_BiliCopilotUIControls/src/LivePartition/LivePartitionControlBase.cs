@@ -9,9 +9,6 @@ namespace BiliCopilot.UI.Controls.LivePartition;
 /// </summary>
 public abstract class LivePartitionPageControlBase : LayoutUserControlBase<LivePartitionPageViewModel>
 {
-    /// <summary>
-    /// Initializes a new instance of the <see cref="LivePartitionPageControlBase"/> class.
-    /// </summary>
     protected LivePartitionPageControlBase() => ViewModel = GlobalDependencies.Get<LivePartitionPageViewModel>(this);
 }
 

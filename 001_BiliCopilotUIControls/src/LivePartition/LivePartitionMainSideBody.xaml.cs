@@ -7,9 +7,6 @@ namespace BiliCopilot.UI.Controls.LivePartition;
 /// </summary>
 public sealed partial class LivePartitionMainSideBody : LivePartitionPageControlBase
 {
-    /// <summary>
-    /// Initializes a new instance of the <see cref="LivePartitionMainSideBody"/> class.
-    /// </summary>
     public LivePartitionMainSideBody() => InitializeComponent();
 
     private void OnItemClick(object sender, ItemClickEventArgs e)

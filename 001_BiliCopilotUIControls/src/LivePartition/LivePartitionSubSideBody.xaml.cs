@@ -7,9 +7,6 @@ namespace BiliCopilot.UI.Controls.LivePartition;
 /// </summary>
 public sealed partial class LivePartitionSubSideBody : LivePartitionPageControlBase
 {
-    /// <summary>
-    /// Initializes a new instance of the <see cref="LivePartitionSubSideBody"/> class.
-    /// </summary>
     public LivePartitionSubSideBody() => InitializeComponent();
 
     private void OnItemClick(object sender, ItemClickEventArgs e)

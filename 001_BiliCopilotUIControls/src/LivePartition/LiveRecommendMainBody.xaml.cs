@@ -5,8 +5,5 @@ namespace BiliCopilot.UI.Controls.LivePartition;
 /// </summary>
 public sealed partial class LiveRecommendMainBody : LivePartitionPageControlBase
 {
-    /// <summary>
-    /// Initializes a new instance of the <see cref="LiveRecommendMainBody"/> class.
-    /// </summary>
     public LiveRecommendMainBody() => InitializeComponent();
 }

@@ -5,8 +5,5 @@ namespace BiliCopilot.UI.Controls.LivePartition;
 /// </summary>
 public sealed partial class LiveSubPartitionMainBody : LivePartitionDetailControlBase
 {
-    /// <summary>
-    /// Initializes a new instance of the <see cref="LiveSubPartitionMainBody"/> class.
-    /// </summary>
     public LiveSubPartitionMainBody() => InitializeComponent();
 }

@@ -11,9 +11,6 @@ namespace BiliCopilot.UI.Controls.Pgc;
 /// </summary>
 public abstract class AnimePageControlBase : LayoutUserControlBase<AnimePageViewModel>
 {
-    /// <summary>
-    /// Initializes a new instance of the <see cref="AnimePageControlBase"/> class.
-    /// </summary>
     protected AnimePageControlBase() => ViewModel = GlobalDependencies.Get<AnimePageViewModel>(this);
 }
 

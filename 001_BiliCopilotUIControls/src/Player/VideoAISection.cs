@@ -11,9 +11,6 @@ public sealed partial class VideoAISection : LayoutUserControlBase<AIViewModel>
 {
     private readonly AIBody _body = new();
 
-    /// <summary>
-    /// Initializes a new instance of the <see cref="VideoAISection"/> class.
-    /// </summary>
     public VideoAISection() => Content = _body;
 
     /// <inheritdoc/>

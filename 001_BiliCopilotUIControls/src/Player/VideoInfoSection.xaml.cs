@@ -5,8 +5,5 @@ namespace BiliCopilot.UI.Controls.Player;
 /// </summary>
 public sealed partial class VideoInfoSection : VideoPlayerPageControlBase
 {
-    /// <summary>
-    /// Initializes a new instance of the <see cref="VideoInfoSection"/> class.
-    /// </summary>
     public VideoInfoSection() => InitializeComponent();
 }

@@ -7,9 +7,6 @@ namespace BiliCopilot.UI.Controls.Player;
 /// </summary>
 public sealed partial class VideoPartsSection : VideoPartsSectionBase
 {
-    /// <summary>
-    /// Initializes a new instance of the <see cref="VideoPartsSection"/> class.
-    /// </summary>
     public VideoPartsSection() => InitializeComponent();
 
     private void OnItemClick(object sender, ItemClickEventArgs e) => ViewModel.PlayCommand.Execute(e.ClickedItem);

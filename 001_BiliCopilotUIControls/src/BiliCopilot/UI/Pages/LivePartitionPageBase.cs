@@ -8,8 +8,5 @@ namespace BiliCopilot.UI.Pages;
 /// </summary>
 public abstract class LivePartitionPageBase : LayoutPageBase<LivePartitionPageViewModel>
 {
-    /// <summary>
-    /// Initializes a new instance of the <see cref="LivePartitionPageBase"/> class.
-    /// </summary>
     protected LivePartitionPageBase() => ViewModel = GlobalDependencies.Get<LivePartitionPageViewModel>(this);
 }
