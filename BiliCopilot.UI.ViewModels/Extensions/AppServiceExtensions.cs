@@ -6,6 +6,7 @@ using Brirezo.BiliKernel.Bili.AI;
 using Brirezo.BiliKernel.Bili.Article;
 using Brirezo.BiliKernel.Bili.Entertainment;
 using Brirezo.BiliKernel.Bili.Live;
+using Brirezo.BiliKernel.Bili.Message;
 using Brirezo.BiliKernel.Bili.Player;
 using Brirezo.BiliKernel.Bili.User;
 using Microsoft.Extensions.DependencyInjection;
@@ -32,6 +33,7 @@ public static class AppServiceExtensions
             .AddSingleton<IAIChatService, AIChatService>()
             .AddSingleton<IEntertainmentService, EntertainmentService>()
             .AddSingleton<IArticleService, ArticleService>()
+            .AddSingleton<IMessageService, MessageService>()
             .AddTransient<AIViewModel>()
             .AddSingleton<VideoPlayerPageViewModel>()
             .AddSingleton<WebDavPlayerPageViewModel>()
@@ -40,6 +42,7 @@ public static class AppServiceExtensions
             .AddSingleton<PgcPlayerPageViewModel>()
             .AddSingleton<LivePlayerPageViewModel>()
             .AddSingleton<ArticleReaderPageViewModel>()
+            .AddSingleton<MessagePageViewModel>()
             .AddSingleton<AccountViewModel>()
             .AddSingleton<FollowsPageViewModel>()
             .AddSingleton<LivePartitionPageViewModel>();

@@ -29,6 +29,12 @@ public sealed class BiliKernelData
 
     public List<ArticleInformation> Articles { get; set; } = [];
 
+    public List<FavoriteFolder> FavoriteFolders { get; set; } = [];
+
+    public List<ChatSession> ChatSessions { get; set; } = [];
+
+    public List<NotifyMessage> Notifications { get; set; } = [];
+
     /// <summary>
     /// Ids of the users that the signed-in user follows.
     /// </summary>

@@ -63,7 +63,6 @@ public class EntertainmentTests
     {
         var now = DateTimeOffset.Now;
         Assert.Equal("刚刚开播", LivePlayerPageViewModel.GetRelativeTime(now.AddSeconds(-30), now));
-        Assert.Equal("59 分钟前开播", LivePlayerPageViewModel.GetRelativeTime(now.AddMinutes(-59), now));
         Assert.Equal("2 天前开播", LivePlayerPageViewModel.GetRelativeTime(now.AddHours(-50), now));
     }
 

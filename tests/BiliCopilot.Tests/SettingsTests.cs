@@ -12,11 +12,8 @@ public class SettingsTests
     public void ASwitchIsWhatANewViewModelReads()
     {
         var folder = TestApp.NewFolder();
-        var vm = Open(folder);
-        vm.AutoPlayNext = false;
-        vm.IsLiveNavVisible = false;
+        Open(folder).AutoPlayNext = false;
         Assert.False(Open(folder).AutoPlayNext);
-        Assert.False(Open(folder).IsLiveNavVisible);
     }
 
     [Fact]

@@ -16,9 +16,6 @@ public sealed partial class VideoListSection : VideoListSectionBase
 
 public abstract class VideoListSectionBase : LayoutUserControlBase<VideoPlayerListSectionDetailViewModel>;
 
-/// <summary>
-/// 播放列表区块.
-/// </summary>
 public sealed partial class VideoPlaylistSection : VideoPlaylistSectionBase
 {
     private readonly VideoListSection _list = new();
@@ -28,9 +25,6 @@ public sealed partial class VideoPlaylistSection : VideoPlaylistSectionBase
     protected override void OnViewModelChanged(VideoPlayerPlaylistSectionDetailViewModel oldValue, VideoPlayerPlaylistSectionDetailViewModel newValue) => _list.ViewModel = newValue;
 }
 
-/// <summary>
-/// 合集区块.
-/// </summary>
 public sealed partial class VideoSeasonSection : VideoSeasonSectionBase
 {
     private readonly VideoListSection _list = new();
@@ -40,9 +34,6 @@ public sealed partial class VideoSeasonSection : VideoSeasonSectionBase
     protected override void OnViewModelChanged(VideoPlayerSeasonSectionDetailViewModel oldValue, VideoPlayerSeasonSectionDetailViewModel newValue) => _list.ViewModel = newValue;
 }
 
-/// <summary>
-/// 推荐视频区块.
-/// </summary>
 public sealed partial class VideoRecommendSection : VideoRecommendSectionBase
 {
     private readonly VideoListSection _list = new();

@@ -1,8 +1,5 @@
 namespace BiliCopilot.UI.Models.Constants;
 
-/// <summary>
-/// 播放器类型.
-/// </summary>
 public enum PlayerType
 {
     Native,
@@ -11,9 +8,6 @@ public enum PlayerType
     External,
 }
 
-/// <summary>
-/// 首选解码方式.
-/// </summary>
 public enum PreferDecodeType
 {
     Auto,
@@ -21,18 +15,12 @@ public enum PreferDecodeType
     Software,
 }
 
-/// <summary>
-/// 外部播放器.
-/// </summary>
 public enum ExternalPlayerType
 {
     Mpv,
     Vlc,
 }
 
-/// <summary>
-/// 播放器显示模式.
-/// </summary>
 public enum PlayerDisplayMode
 {
     Default,
@@ -41,9 +29,6 @@ public enum PlayerDisplayMode
     CompactOverlay,
 }
 
-/// <summary>
-/// 首选画质.
-/// </summary>
 public enum PreferQualityType
 {
     Auto,
@@ -51,9 +36,6 @@ public enum PreferQualityType
     UHD,
 }
 
-/// <summary>
-/// 首选编码.
-/// </summary>
 public enum PreferCodecType
 {
     H264,
@@ -61,9 +43,6 @@ public enum PreferCodecType
     AV1,
 }
 
-/// <summary>
-/// 系统媒体传输控件的行为.
-/// </summary>
 public enum MTCBehavior
 {
     Automatic,
@@ -71,9 +50,6 @@ public enum MTCBehavior
     Never,
 }
 
-/// <summary>
-/// 追番或追剧.
-/// </summary>
 public enum PgcFavoriteType
 {
     Anime,

@@ -5,7 +5,7 @@ using Microsoft.UI.Xaml.Data;
 namespace Brirezo.WinUI.Share.Converters;
 
 /// <summary>
-/// Visible when the value has something in it: not null, not false, not zero, not an empty string or list.
+/// Visible when the value has something in it: not null, false, zero or an empty string.
 /// </summary>
 public class ObjectToVisibilityConverter : IValueConverter
 {
@@ -23,10 +23,6 @@ public class ObjectToVisibilityConverter : IValueConverter
         bool b => b,
         string s => !string.IsNullOrEmpty(s),
         int i => i != 0,
-        long l => l != 0,
-        double d => d != 0,
-        Visibility v => v == Visibility.Visible,
-        System.Collections.ICollection c => c.Count > 0,
         _ => true,
     };
 }

@@ -18,7 +18,6 @@ public interface IArticleService
     Task<ArticleInformation> FavoriteAsync(string articleId, bool isFavorite, CancellationToken cancellationToken = default);
 }
 
-/// <inheritdoc/>
 public sealed class ArticleService(BiliKernelData data) : IArticleService
 {
     public Task<ArticleInformation> GetArticleAsync(string articleId, CancellationToken cancellationToken = default)

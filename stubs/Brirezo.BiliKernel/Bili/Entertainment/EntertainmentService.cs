@@ -12,7 +12,6 @@ public interface IEntertainmentService
     Task<SeasonInformation> GetSeasonAsync(string seasonId, CancellationToken cancellationToken = default);
 }
 
-/// <inheritdoc/>
 public sealed class EntertainmentService(BiliKernelData data) : IEntertainmentService
 {
     public Task<IReadOnlyList<SeasonInformation>> GetIndexAsync(EntertainmentType type, CancellationToken cancellationToken = default)

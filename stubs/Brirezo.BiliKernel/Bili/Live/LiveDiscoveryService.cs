@@ -15,7 +15,6 @@ public interface ILiveDiscoveryService
     Task<IReadOnlyList<LiveInformation>> GetPartitionLivesAsync(Partition partition, CancellationToken cancellationToken = default);
 }
 
-/// <inheritdoc/>
 public sealed class LiveDiscoveryService(BiliKernelData data) : ILiveDiscoveryService
 {
     public Task<IReadOnlyList<Partition>> GetPartitionsAsync(CancellationToken cancellationToken = default)

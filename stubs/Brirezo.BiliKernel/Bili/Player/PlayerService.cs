@@ -13,7 +13,6 @@ public interface IPlayerService
     Task<IReadOnlyList<CommentInformation>> GetCommentsAsync(string targetId, CancellationToken cancellationToken = default);
 }
 
-/// <inheritdoc/>
 public sealed class PlayerService(BiliKernelData data) : IPlayerService
 {
     private const int RecommendCount = 10;

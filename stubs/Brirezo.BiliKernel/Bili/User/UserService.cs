@@ -1,4 +1,4 @@
-// Stand-in for the site's kernel: the signed-in user's profile and relations, served from memory.
+// Stand-in for the site's kernel: the signed-in user's profile, relations and favourites, served from memory.
 using Brirezo.BiliKernel.Models;
 
 namespace Brirezo.BiliKernel.Bili.User;
@@ -12,6 +12,8 @@ public interface IUserService
 
     Task<IReadOnlyList<FollowGroup>> GetFollowGroupsAsync(CancellationToken cancellationToken = default);
 
+    Task<(FavoriteFolder Folder, IReadOnlyList<VideoInformation> Videos)> GetFavoriteFolderAsync(string folderId, CancellationToken cancellationToken = default);
+
     Task<bool> IsFollowingAsync(string userId, CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -20,7 +22,6 @@ public interface IUserService
     Task FollowAsync(string userId, bool follow, CancellationToken cancellationToken = default);
 }
 
-/// <inheritdoc/>
 public sealed class UserService(BiliKernelData data) : IUserService
 {
     public Task<MyProfile> GetMyProfileAsync(CancellationToken cancellationToken = default)
@@ -28,6 +29,12 @@ public sealed class UserService(BiliKernelData data) : IUserService
 
     public Task<IReadOnlyList<FollowGroup>> GetFollowGroupsAsync(CancellationToken cancellationToken = default)
         => Task.FromResult<IReadOnlyList<FollowGroup>>([.. data.FollowGroups]);
+
+    public Task<(FavoriteFolder Folder, IReadOnlyList<VideoInformation> Videos)> GetFavoriteFolderAsync(string folderId, CancellationToken cancellationToken = default)
+    {
+        var folder = data.FavoriteFolders.FirstOrDefault(p => p.Id == folderId) ?? throw new KeyNotFoundException($"No folder {folderId}.");
+        return Task.FromResult<(FavoriteFolder, IReadOnlyList<VideoInformation>)>((folder, [.. data.Videos.Where(p => folder.VideoIds.Contains(p.Id))]));
+    }
 
     public Task<bool> IsFollowingAsync(string userId, CancellationToken cancellationToken = default)
         => Task.FromResult(data.Followings.Contains(userId));
