@@ -43,15 +43,6 @@ public sealed partial class VideoPlayerPageViewModel(IPlayerService service, AIV
     public event EventHandler SectionInitialized;
 
     /// <summary>
-    /// Plays the videos of <paramref name="list"/> in order.
-    /// </summary>
-    public Task PlayListAsync(IList<VideoInformation> list)
-    {
-        Playlist = list;
-        return list.Count > 0 ? PlayAsync(list[0]) : Task.CompletedTask;
-    }
-
-    /// <summary>
     /// Plays a video; the list playing goes on only when the video is in it.
     /// </summary>
     [RelayCommand]

@@ -8,12 +8,6 @@ namespace BiliCopilot.UI.ViewModels.View;
 /// </summary>
 public sealed partial class WebDavPlayerPageViewModel : PlayerPageViewModelBase<WebDavStorageItem>
 {
-    public Task PlayListAsync(IList<WebDavStorageItem> list)
-    {
-        Playlist = list;
-        return PlayAsync(list[0]);
-    }
-
     protected override string GetTitle(WebDavStorageItem item) => item.DisplayName;
 
     protected override Task PlayAsync(WebDavStorageItem item)
