@@ -11,16 +11,12 @@ namespace BiliCopilot.UI;
 /// </summary>
 public partial class App : Application
 {
-    /// <summary>
-    /// The app's folder in the user's local application data.
-    /// </summary>
     public static readonly string AppDataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "BiliCopilot");
 
     private Window _window;
 
     public App() => InitializeComponent();
 
-    /// <inheritdoc/>
     protected override void OnLaunched(LaunchActivatedEventArgs args)
     {
         GlobalDependencies.ServiceProvider = new ServiceCollection()

@@ -10,18 +10,15 @@ namespace Brirezo.BiliKernel.Resolvers.WinUIToken
     {
         private readonly string _path = Path.Combine(folder, "token.json");
 
-        /// <inheritdoc/>
         public BiliToken GetToken()
             => File.Exists(_path) ? JsonSerializer.Deserialize(File.ReadAllText(_path), SourceGenerationContext.Default.BiliToken) : null;
 
-        /// <inheritdoc/>
         public void SaveToken(BiliToken token)
         {
             Directory.CreateDirectory(folder);
             File.WriteAllText(_path, JsonSerializer.Serialize(token, SourceGenerationContext.Default.BiliToken));
         }
 
-        /// <inheritdoc/>
         public void RemoveToken()
         {
             if (File.Exists(_path))

@@ -14,9 +14,6 @@ public sealed partial class AccountViewModel(IUserService userService, IBiliToke
     [ObservableProperty]
     private MyProfile _myProfile;
 
-    /// <summary>
-    /// Loads the profile.
-    /// </summary>
     [RelayCommand]
     private async Task InitializeAsync()
         => MyProfile = await userService.GetMyProfileAsync();

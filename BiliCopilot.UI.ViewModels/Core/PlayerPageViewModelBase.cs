@@ -23,9 +23,6 @@ public abstract partial class PlayerPageViewModelBase<T> : ObservableObject
 
     private T NextVideo => Playlist.IndexOf(Current) is var index && index >= 0 && index + 1 < Playlist.Count ? Playlist[index + 1] : null;
 
-    /// <summary>
-    /// Plays the items of <paramref name="list"/> in order.
-    /// </summary>
     public Task PlayListAsync(IList<T> list)
     {
         Playlist = list;

@@ -4,9 +4,6 @@ namespace BiliCopilot.UI.Extensions;
 
 public static class CollectionExtensions
 {
-    /// <summary>
-    /// Replaces the items of <paramref name="collection"/> with <paramref name="items"/>.
-    /// </summary>
     public static void ReplaceWith<T>(this ObservableCollection<T> collection, IEnumerable<T> items)
     {
         collection.Clear();

@@ -17,9 +17,6 @@ public sealed class SettingsStore
         _values = File.Exists(_path) ? JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(File.ReadAllText(_path)) : [];
     }
 
-    /// <summary>
-    /// The app's data folder.
-    /// </summary>
     public string Folder { get; }
 
     public T Read<T>(string key, T defaultValue)

@@ -66,9 +66,6 @@ public sealed partial class LivePartitionPageViewModel(ILiveDiscoveryService ser
         IsSubNavEnabled = section?.Children.Count > 0;
     }
 
-    /// <summary>
-    /// Opens a sub-partition's rooms.
-    /// </summary>
     [RelayCommand]
     private async Task SelectSubSectionAsync(PartitionItemViewModel section)
     {

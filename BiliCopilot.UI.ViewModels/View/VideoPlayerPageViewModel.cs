@@ -37,9 +37,6 @@ public sealed partial class VideoPlayerPageViewModel(IPlayerService service, AIV
     [ObservableProperty]
     private IPlayerSectionDetailViewModel _selectedSection;
 
-    /// <summary>
-    /// Raised when <see cref="Sections"/> is built anew.
-    /// </summary>
     public event EventHandler SectionInitialized;
 
     /// <summary>

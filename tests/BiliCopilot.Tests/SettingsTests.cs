@@ -9,27 +9,13 @@ public class SettingsTests
     private static SettingsPageViewModel Open(string folder) => TestApp.Start(folder: folder).Get<SettingsPageViewModel>();
 
     [Fact]
-    public void ASwitchIsWhatANewViewModelReads()
+    public void ASettingIsWhatANewViewModelReads()
     {
         var folder = TestApp.NewFolder();
-        Open(folder).AutoPlayNext = false;
-        Assert.False(Open(folder).AutoPlayNext);
-    }
-
-    [Fact]
-    public void AChoiceIsWhatANewViewModelReads()
-    {
-        var folder = TestApp.NewFolder();
-        Open(folder).PreferCodec = PreferCodecType.AV1;
-        Assert.Equal(PreferCodecType.AV1, Open(folder).PreferCodec);
-    }
-
-    [Fact]
-    public void ANumberIsWhatANewViewModelReads()
-    {
-        var folder = TestApp.NewFolder();
-        Open(folder).SingleFastForwardAndRewindSpan = 12.5;
-        Assert.Equal(12.5, Open(folder).SingleFastForwardAndRewindSpan);
+        var vm = Open(folder);
+        (vm.AutoPlayNext, vm.PreferCodec, vm.SingleFastForwardAndRewindSpan) = (false, PreferCodecType.AV1, 12.5);
+        vm = Open(folder);
+        Assert.Equal((false, PreferCodecType.AV1, 12.5), (vm.AutoPlayNext, vm.PreferCodec, vm.SingleFastForwardAndRewindSpan));
     }
 
     [Fact]

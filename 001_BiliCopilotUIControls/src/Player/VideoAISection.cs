@@ -13,6 +13,5 @@ public sealed partial class VideoAISection : LayoutUserControlBase<AIViewModel>
 
     public VideoAISection() => Content = _body;
 
-    /// <inheritdoc/>
     protected override void OnViewModelChanged(AIViewModel oldValue, AIViewModel newValue) => _body.ViewModel = newValue;
 }

@@ -40,8 +40,6 @@ public sealed class TimelineInformation
     public string DayOfWeek { get; set; }
 
     public string Date { get; set; }
-
-    public List<string> SeasonIds { get; set; } = [];
 }
 
 public sealed class ArticleInformation

@@ -15,12 +15,7 @@ public abstract class LayoutPageBase<TViewModel> : Page
 
     protected LayoutPageBase()
     {
-        Loaded += (_, _) =>
-        {
-            ControlBindings?.Initialize();
-            OnPageLoaded();
-        };
-        Unloaded += (_, _) => ControlBindings?.StopTracking();
+        Loaded += (_, _) => OnPageLoaded();
     }
 
     public TViewModel ViewModel
@@ -28,11 +23,6 @@ public abstract class LayoutPageBase<TViewModel> : Page
         get => (TViewModel)GetValue(ViewModelProperty);
         set => SetValue(ViewModelProperty, value);
     }
-
-    /// <summary>
-    /// The page's x:Bind start and stop hooks, or null.
-    /// </summary>
-    protected virtual ControlBindings ControlBindings => null;
 
     protected virtual void OnPageLoaded()
     {

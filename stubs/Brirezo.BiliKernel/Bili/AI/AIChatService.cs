@@ -9,7 +9,7 @@ public interface IAIChatService
     /// <summary>
     /// The answer in parts, as the server streams it.
     /// </summary>
-    IAsyncEnumerable<string> SendAsync(string request, CancellationToken cancellationToken = default);
+    IAsyncEnumerable<string> SendAsync(string request);
 }
 
 /// <summary>
@@ -17,7 +17,7 @@ public interface IAIChatService
 /// </summary>
 public sealed class AIChatService : IAIChatService
 {
-    public async IAsyncEnumerable<string> SendAsync(string request, [System.Runtime.CompilerServices.EnumeratorCancellation] CancellationToken cancellationToken = default)
+    public async IAsyncEnumerable<string> SendAsync(string request)
     {
         var material = request.Split("\n\n", 2) is [_, var rest] ? rest : string.Empty;
         var lines = material.Split('\n', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
@@ -30,7 +30,6 @@ public sealed class AIChatService : IAIChatService
         foreach (var line in lines)
         {
             await Task.Yield();
-            cancellationToken.ThrowIfCancellationRequested();
             yield return $"- {line}\n";
         }
     }

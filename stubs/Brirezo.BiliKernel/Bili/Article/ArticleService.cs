@@ -5,27 +5,27 @@ namespace Brirezo.BiliKernel.Bili.Article;
 
 public interface IArticleService
 {
-    Task<ArticleInformation> GetArticleAsync(string articleId, CancellationToken cancellationToken = default);
+    Task<ArticleInformation> GetArticleAsync(string articleId);
 
     /// <summary>
     /// Likes or unlikes the article; returns it with its new count.
     /// </summary>
-    Task<ArticleInformation> LikeAsync(string articleId, bool isLike, CancellationToken cancellationToken = default);
+    Task<ArticleInformation> LikeAsync(string articleId, bool isLike);
 
     /// <summary>
     /// Adds it to or removes it from the favourites; returns it with its new count.
     /// </summary>
-    Task<ArticleInformation> FavoriteAsync(string articleId, bool isFavorite, CancellationToken cancellationToken = default);
+    Task<ArticleInformation> FavoriteAsync(string articleId, bool isFavorite);
 }
 
 public sealed class ArticleService(BiliKernelData data) : IArticleService
 {
-    public Task<ArticleInformation> GetArticleAsync(string articleId, CancellationToken cancellationToken = default)
+    public Task<ArticleInformation> GetArticleAsync(string articleId)
         => Task.FromResult(data.Articles.FirstOrDefault(p => p.Id == articleId) ?? throw new KeyNotFoundException($"No article {articleId}."));
 
-    public async Task<ArticleInformation> LikeAsync(string articleId, bool isLike, CancellationToken cancellationToken = default)
+    public async Task<ArticleInformation> LikeAsync(string articleId, bool isLike)
     {
-        var article = await GetArticleAsync(articleId, cancellationToken);
+        var article = await GetArticleAsync(articleId);
         if (article.IsLiked != isLike)
         {
             article.IsLiked = isLike;
@@ -35,9 +35,9 @@ public sealed class ArticleService(BiliKernelData data) : IArticleService
         return article;
     }
 
-    public async Task<ArticleInformation> FavoriteAsync(string articleId, bool isFavorite, CancellationToken cancellationToken = default)
+    public async Task<ArticleInformation> FavoriteAsync(string articleId, bool isFavorite)
     {
-        var article = await GetArticleAsync(articleId, cancellationToken);
+        var article = await GetArticleAsync(articleId);
         if (article.IsFavorited != isFavorite)
         {
             article.IsFavorited = isFavorite;

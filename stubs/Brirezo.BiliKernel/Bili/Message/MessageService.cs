@@ -5,16 +5,16 @@ namespace Brirezo.BiliKernel.Bili.Message;
 
 public interface IMessageService
 {
-    Task<ChatSession> GetChatSessionAsync(string userId, CancellationToken cancellationToken = default);
+    Task<ChatSession> GetChatSessionAsync(string userId);
 
-    Task<IReadOnlyList<NotifyMessage>> GetNotificationsAsync(NotifyMessageType type, CancellationToken cancellationToken = default);
+    Task<IReadOnlyList<NotifyMessage>> GetNotificationsAsync(NotifyMessageType type);
 }
 
 public sealed class MessageService(BiliKernelData data) : IMessageService
 {
-    public Task<ChatSession> GetChatSessionAsync(string userId, CancellationToken cancellationToken = default)
+    public Task<ChatSession> GetChatSessionAsync(string userId)
         => Task.FromResult(data.ChatSessions.FirstOrDefault(p => p.User.Id == userId) ?? throw new KeyNotFoundException($"No chat with {userId}."));
 
-    public Task<IReadOnlyList<NotifyMessage>> GetNotificationsAsync(NotifyMessageType type, CancellationToken cancellationToken = default)
+    public Task<IReadOnlyList<NotifyMessage>> GetNotificationsAsync(NotifyMessageType type)
         => Task.FromResult<IReadOnlyList<NotifyMessage>>([.. data.Notifications.Where(p => p.Type == type)]);
 }

@@ -8,9 +8,9 @@ namespace Brirezo.BiliKernel.Bili.Player;
 /// </summary>
 public interface IPlayerService
 {
-    Task<VideoPlayerView> GetVideoPageDetailAsync(string videoId, CancellationToken cancellationToken = default);
+    Task<VideoPlayerView> GetVideoPageDetailAsync(string videoId);
 
-    Task<IReadOnlyList<CommentInformation>> GetCommentsAsync(string targetId, CancellationToken cancellationToken = default);
+    Task<IReadOnlyList<CommentInformation>> GetCommentsAsync(string targetId);
 }
 
 public sealed class PlayerService(BiliKernelData data) : IPlayerService
@@ -20,7 +20,7 @@ public sealed class PlayerService(BiliKernelData data) : IPlayerService
     /// <summary>
     /// The video, its season and the other videos as recommendations, most played first.
     /// </summary>
-    public Task<VideoPlayerView> GetVideoPageDetailAsync(string videoId, CancellationToken cancellationToken = default)
+    public Task<VideoPlayerView> GetVideoPageDetailAsync(string videoId)
     {
         var video = data.Videos.FirstOrDefault(p => p.Id == videoId) ?? throw new KeyNotFoundException($"No video {videoId}.");
         var season = data.VideoSeasons.FirstOrDefault(p => p.VideoIds.Contains(videoId));
@@ -29,6 +29,6 @@ public sealed class PlayerService(BiliKernelData data) : IPlayerService
         return Task.FromResult(new VideoPlayerView(video, season, seasonVideos, recommends));
     }
 
-    public Task<IReadOnlyList<CommentInformation>> GetCommentsAsync(string targetId, CancellationToken cancellationToken = default)
+    public Task<IReadOnlyList<CommentInformation>> GetCommentsAsync(string targetId)
         => Task.FromResult<IReadOnlyList<CommentInformation>>([.. data.Comments.Where(p => p.TargetId == targetId).OrderByDescending(p => p.LikeCount)]);
 }

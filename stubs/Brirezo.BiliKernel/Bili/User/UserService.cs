@@ -8,38 +8,35 @@ namespace Brirezo.BiliKernel.Bili.User;
 /// </summary>
 public interface IUserService
 {
-    Task<MyProfile> GetMyProfileAsync(CancellationToken cancellationToken = default);
+    Task<MyProfile> GetMyProfileAsync();
 
-    Task<IReadOnlyList<FollowGroup>> GetFollowGroupsAsync(CancellationToken cancellationToken = default);
+    Task<IReadOnlyList<FollowGroup>> GetFollowGroupsAsync();
 
-    Task<(FavoriteFolder Folder, IReadOnlyList<VideoInformation> Videos)> GetFavoriteFolderAsync(string folderId, CancellationToken cancellationToken = default);
+    Task<(FavoriteFolder Folder, IReadOnlyList<VideoInformation> Videos)> GetFavoriteFolderAsync(string folderId);
 
-    Task<bool> IsFollowingAsync(string userId, CancellationToken cancellationToken = default);
+    Task<bool> IsFollowingAsync(string userId);
 
-    /// <summary>
-    /// Follows or unfollows the user.
-    /// </summary>
-    Task FollowAsync(string userId, bool follow, CancellationToken cancellationToken = default);
+    Task FollowAsync(string userId, bool follow);
 }
 
 public sealed class UserService(BiliKernelData data) : IUserService
 {
-    public Task<MyProfile> GetMyProfileAsync(CancellationToken cancellationToken = default)
+    public Task<MyProfile> GetMyProfileAsync()
         => Task.FromResult(data.MyProfile);
 
-    public Task<IReadOnlyList<FollowGroup>> GetFollowGroupsAsync(CancellationToken cancellationToken = default)
+    public Task<IReadOnlyList<FollowGroup>> GetFollowGroupsAsync()
         => Task.FromResult<IReadOnlyList<FollowGroup>>([.. data.FollowGroups]);
 
-    public Task<(FavoriteFolder Folder, IReadOnlyList<VideoInformation> Videos)> GetFavoriteFolderAsync(string folderId, CancellationToken cancellationToken = default)
+    public Task<(FavoriteFolder Folder, IReadOnlyList<VideoInformation> Videos)> GetFavoriteFolderAsync(string folderId)
     {
         var folder = data.FavoriteFolders.FirstOrDefault(p => p.Id == folderId) ?? throw new KeyNotFoundException($"No folder {folderId}.");
         return Task.FromResult<(FavoriteFolder, IReadOnlyList<VideoInformation>)>((folder, [.. data.Videos.Where(p => folder.VideoIds.Contains(p.Id))]));
     }
 
-    public Task<bool> IsFollowingAsync(string userId, CancellationToken cancellationToken = default)
+    public Task<bool> IsFollowingAsync(string userId)
         => Task.FromResult(data.Followings.Contains(userId));
 
-    public Task FollowAsync(string userId, bool follow, CancellationToken cancellationToken = default)
+    public Task FollowAsync(string userId, bool follow)
     {
         data.Followings.Remove(userId);
         if (follow)
