@@ -19,11 +19,12 @@ public partial class App : Application
 
     protected override void OnLaunched(LaunchActivatedEventArgs args)
     {
+        var seedPath = Path.Combine(AppContext.BaseDirectory, "seed.json");
         GlobalDependencies.ServiceProvider = new ServiceCollection()
-            .AddBiliCopilot(BiliKernelData.Load(Path.Combine(AppContext.BaseDirectory, "seed.json")), AppDataFolder)
+            .AddBiliCopilot(BiliKernelData.Load(seedPath), AppDataFolder)
             .AddSingleton<IBiliTokenResolver>(new WinUITokenResolver(AppDataFolder))
             .BuildServiceProvider();
-        _window = new MainWindow();
+        _window = new MainWindow(seedPath);
         _window.Activate();
     }
 }

@@ -18,9 +18,6 @@ public sealed partial class AccountViewModel(IUserService userService, IBiliToke
     private async Task InitializeAsync()
         => MyProfile = await userService.GetMyProfileAsync();
 
-    /// <summary>
-    /// Removes the sign-in token and clears the profile.
-    /// </summary>
     [RelayCommand]
     private void SignOut()
     {

@@ -1,11 +1,7 @@
+using Brirezo.BiliKernel.Models;
 using CommunityToolkit.Mvvm.ComponentModel;
 
 namespace BiliCopilot.UI.ViewModels.Core;
-
-/// <summary>
-/// One subtitle line, shown from <see cref="Start"/> until <see cref="End"/> (seconds).
-/// </summary>
-public sealed record SubtitleLine(double Start, double End, string Text);
 
 /// <summary>
 /// The subtitle line at the playback position.

@@ -10,9 +10,6 @@ public class Launcher
     public virtual void Open(string target)
         => Process.Start(new ProcessStartInfo(target) { UseShellExecute = true });
 
-    /// <summary>
-    /// Opens a user's space on the site, or one of its tabs.
-    /// </summary>
     public void OpenUserSpace(string userId, string tab = null)
         => Open($"https://space.bilibili.com/{userId}/{tab}");
 }

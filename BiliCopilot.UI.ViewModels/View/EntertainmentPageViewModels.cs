@@ -18,9 +18,6 @@ public sealed partial class AnimePageViewModel(IEntertainmentService service, IU
 
     public IReadOnlyList<EntertainmentSectionViewModelBase> Sections { get; } = [new AnimeTimelineViewModel(service), new EntertainmentIndexViewModel(EntertainmentType.Anime, service)];
 
-    /// <summary>
-    /// The header for <paramref name="section"/>: <paramref name="index"/> or <paramref name="timeline"/>.
-    /// </summary>
     public static T PickHeader<T>(object section, T index, T timeline) => section switch
     {
         EntertainmentIndexViewModel => index,

@@ -25,9 +25,6 @@ public sealed partial class LivePlayerPageViewModel(IUserService users, Launcher
     [ObservableProperty]
     private long _viewerCount;
 
-    /// <summary>
-    /// How long ago <paramref name="start"/> was at <paramref name="now"/>.
-    /// </summary>
     public static string GetRelativeTime(DateTimeOffset start, DateTimeOffset now)
     {
         var span = now - start;

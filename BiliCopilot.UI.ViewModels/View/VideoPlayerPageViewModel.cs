@@ -39,6 +39,8 @@ public sealed partial class VideoPlayerPageViewModel(IPlayerService service, AIV
 
     public event EventHandler SectionInitialized;
 
+    public SubtitleViewModel Subtitle { get; } = new();
+
     /// <summary>
     /// Plays a video; the list playing goes on only when the video is in it.
     /// </summary>
@@ -69,6 +71,7 @@ public sealed partial class VideoPlayerPageViewModel(IPlayerService service, AIV
         OnlineCountText = $"{video.OnlineCount} 人正在看";
         Description = video.Description;
         CurrentPart = video.Parts.FirstOrDefault();
+        Subtitle.Lines = video.Subtitles;
         ai.InjectVideo(video);
         var comments = new CommentMainViewModel(service, video.Id);
         await comments.RefreshCommand.ExecuteAsync(null);

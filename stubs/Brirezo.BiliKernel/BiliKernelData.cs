@@ -35,6 +35,8 @@ public sealed class BiliKernelData
 
     public List<NotifyMessage> Notifications { get; set; } = [];
 
+    public List<Partition> RankPartitions { get; set; } = [];
+
     /// <summary>
     /// Ids of the users that the signed-in user follows.
     /// </summary>

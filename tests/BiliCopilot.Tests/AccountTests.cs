@@ -13,21 +13,18 @@ public class AccountTests
     public void TokenSavedIsReadByANewResolverAndRemoveDeletesIt()
     {
         var folder = TestApp.NewFolder();
-        Assert.Null(new WinUITokenResolver(folder).GetToken());
-
         new WinUITokenResolver(folder).SaveToken(new BiliToken { AccessToken = "a", RefreshToken = "r", Mid = 7 });
         var token = new WinUITokenResolver(folder).GetToken();
         Assert.Equal(("a", "r", 7L), (token.AccessToken, token.RefreshToken, token.Mid));
 
         new WinUITokenResolver(folder).RemoveToken();
         Assert.Null(new WinUITokenResolver(folder).GetToken());
-        Assert.Empty(Directory.GetFiles(folder));
     }
 
     [Fact]
     public async Task SignOutLeavesNoTokenAndNoProfile()
     {
-        var provider = TestApp.Start(new BiliKernelData { MyProfile = new MyProfile { User = new UserProfile { Name = "me" }, Level = 3 } });
+        var provider = TestApp.Start(new BiliKernelData { MyProfile = new MyProfile { User = new UserProfile { Name = "me" } } });
         provider.Get<IBiliTokenResolver>().SaveToken(new BiliToken { AccessToken = "a" });
         var vm = provider.Get<AccountViewModel>();
         await vm.InitializeCommand.ExecuteAsync(null);

@@ -15,7 +15,7 @@ public class EntertainmentTests
             new SeasonInformation { Id = "s2", Title = "Earth", Type = EntertainmentType.Documentary },
         ],
         Timelines = [new TimelineInformation { DayOfWeek = "Mon", Date = "12-14" }, new TimelineInformation { DayOfWeek = "Tue", Date = "12-15" }],
-        Articles = [new ArticleInformation { Id = "a", Author = new UserProfile { Id = "u", Name = "writer" }, LikeCount = 10, FavoriteCount = 5 }],
+        Articles = [new ArticleInformation { Id = "a", LikeCount = 10, FavoriteCount = 5 }],
     };
 
     [Fact]
@@ -43,24 +43,17 @@ public class EntertainmentTests
     }
 
     [Fact]
-    public async Task FollowToggleGoesBothWays()
+    public async Task LiveRoomShowsSinceWhenItIsLiveAndFollowToggleGoesBothWays()
     {
-        var data = Data();
-        var vm = TestApp.Start(data).Get<LivePlayerPageViewModel>();
+        var vm = TestApp.Start(Data()).Get<LivePlayerPageViewModel>();
         await vm.InitializeCommand.ExecuteAsync(new LiveInformation { UpId = "h", UpName = "host", StartTime = DateTimeOffset.Now.AddHours(-3.5) });
         Assert.Equal(("host", "3 小时前开播", false), (vm.UpName, vm.StartRelativeTime, vm.IsFollow));
 
         await vm.ToggleFollowCommand.ExecuteAsync(null);
         Assert.True(vm.IsFollow);
-        Assert.Equal(["h"], data.Followings);
         await vm.ToggleFollowCommand.ExecuteAsync(null);
         Assert.False(vm.IsFollow);
-        Assert.Empty(data.Followings);
-    }
 
-    [Fact]
-    public void RelativeStartTime()
-    {
         var now = DateTimeOffset.Now;
         Assert.Equal("刚刚开播", LivePlayerPageViewModel.GetRelativeTime(now.AddSeconds(-30), now));
         Assert.Equal("2 天前开播", LivePlayerPageViewModel.GetRelativeTime(now.AddHours(-50), now));

@@ -15,40 +15,30 @@ public class LivePartitionTests
         ],
         Lives =
         [
-            new LiveInformation { Id = "a", Title = "ranked", PartitionId = "86", ViewerCount = 10 },
-            new LiveInformation { Id = "b", Title = "shooter", PartitionId = "87", ViewerCount = 90 },
+            new LiveInformation { Title = "ranked", PartitionId = "86", ViewerCount = 10 },
+            new LiveInformation { Title = "shooter", PartitionId = "87", ViewerCount = 90 },
         ],
     };
 
     [Fact]
-    public async Task PickingPartitionsShowsTheSubPartitionRooms()
+    public async Task PickingPartitionsShowsTheSubPartitionRoomsWithSubNavigationOnlyForAMainPartitionWithChildren()
     {
         var vm = TestApp.Start(Data()).Get<LivePartitionPageViewModel>();
         await vm.InitializeCommand.ExecuteAsync(null);
         await vm.InitializeCommand.ExecuteAsync(null);
         Assert.Equal(["Games", "Events"], vm.MainSections.Select(p => p.Title));
         Assert.Equal(["shooter", "ranked"], vm.RecommendLives.Select(p => p.Data.Title));
-
-        vm.SelectMainSectionCommand.Execute(vm.MainSections[0]);
-        Assert.Equal("Games", vm.SelectedMainSection.Title);
-        await vm.SelectSubSectionCommand.ExecuteAsync(vm.SelectedMainSection.Children[1]);
-
-        Assert.Equal("FPS", vm.SelectedDetail.Partition.Title);
-        Assert.Equal(["shooter"], vm.SelectedDetail.Rooms.Select(p => p.Data.Title));
-    }
-
-    [Fact]
-    public async Task SubNavigationOnlyForAMainPartitionWithChildren()
-    {
-        var vm = TestApp.Start(Data()).Get<LivePartitionPageViewModel>();
-        await vm.InitializeCommand.ExecuteAsync(null);
         Assert.False(vm.IsSubNavEnabled);
         Assert.Equal(0, vm.SubNavColumnWidth);
 
         vm.SelectMainSectionCommand.Execute(vm.MainSections[0]);
+        Assert.Equal("Games", vm.SelectedMainSection.Title);
         Assert.True(vm.IsSubNavEnabled);
         Assert.True(vm.SubNavColumnWidth > 0);
-        await vm.SelectSubSectionCommand.ExecuteAsync(vm.MainSections[0].Children[0]);
+        await vm.SelectSubSectionCommand.ExecuteAsync(vm.SelectedMainSection.Children[1]);
+
+        Assert.Equal("FPS", vm.SelectedDetail.Partition.Title);
+        Assert.Equal(["shooter"], vm.SelectedDetail.Rooms.Select(p => p.Data.Title));
 
         // Another main partition closes the opened detail; one without children hides the sub column.
         vm.SelectMainSectionCommand.Execute(vm.MainSections[1]);

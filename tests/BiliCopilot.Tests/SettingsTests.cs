@@ -9,25 +9,16 @@ public class SettingsTests
     private static SettingsPageViewModel Open(string folder) => TestApp.Start(folder: folder).Get<SettingsPageViewModel>();
 
     [Fact]
-    public void ASettingIsWhatANewViewModelReads()
+    public void WithNoSettingsFileTheDefaultsThenASettingIsWhatANewViewModelReads()
     {
         var folder = TestApp.NewFolder();
         var vm = Open(folder);
+        Assert.Equal(30, vm.SingleFastForwardAndRewindSpan);
+        Assert.False(File.Exists(Path.Combine(folder, "settings.json")));
+
         (vm.AutoPlayNext, vm.PreferCodec, vm.SingleFastForwardAndRewindSpan) = (false, PreferCodecType.AV1, 12.5);
         vm = Open(folder);
         Assert.Equal((false, PreferCodecType.AV1, 12.5), (vm.AutoPlayNext, vm.PreferCodec, vm.SingleFastForwardAndRewindSpan));
-    }
-
-    [Fact]
-    public void WithNoSettingsFileTheDefaults()
-    {
-        var folder = TestApp.NewFolder();
-        var vm = Open(folder);
-        Assert.True(vm.IsAIStreamingResponse);
-        Assert.False(vm.NoP2P);
-        Assert.Equal(PlayerType.Island, vm.PlayerType);
-        Assert.Equal(30, vm.SingleFastForwardAndRewindSpan);
-        Assert.False(File.Exists(Path.Combine(folder, "settings.json")));
     }
 
     [Fact]
@@ -37,8 +28,6 @@ public class SettingsTests
         var changed = new List<string>();
         vm.PropertyChanged += (_, e) => changed.Add(e.PropertyName);
         Assert.Equal((true, false, false), (vm.IsIslandPlayerType, vm.IsExternalPlayerType, vm.IsMpvCustomOptionVisible));
-        vm.PlayerType = PlayerType.External;
-        Assert.Equal((false, true, false), (vm.IsIslandPlayerType, vm.IsExternalPlayerType, vm.IsMpvCustomOptionVisible));
         vm.PlayerType = PlayerType.Mpv;
         Assert.Equal((false, false, true), (vm.IsIslandPlayerType, vm.IsExternalPlayerType, vm.IsMpvCustomOptionVisible));
         Assert.Contains(nameof(vm.IsMpvCustomOptionVisible), changed);

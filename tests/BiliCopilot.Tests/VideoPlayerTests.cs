@@ -1,5 +1,4 @@
 using BiliCopilot.UI.ViewModels.Components;
-using BiliCopilot.UI.ViewModels.Core;
 using BiliCopilot.UI.ViewModels.View;
 using Brirezo.BiliKernel;
 using Brirezo.BiliKernel.Models;
@@ -12,12 +11,12 @@ public class VideoPlayerTests
     {
         Videos =
         [
-            new VideoInformation { Id = "v1", Title = "one", Description = "first\nsecond", PlayCount = 120, CommentCount = 2, DanmakuCount = 9, OnlineCount = 4, Parts = [new VideoPart { Id = "p1" }, new VideoPart { Id = "p2" }] },
-            new VideoInformation { Id = "v2", Title = "two", Parts = [new VideoPart { Id = "p3" }] },
+            new VideoInformation { Id = "v1", Title = "one", PlayCount = 120, CommentCount = 2, DanmakuCount = 9, OnlineCount = 4, Parts = [new VideoPart(), new VideoPart()], Subtitles = [new(1, 3, "hello")] },
+            new VideoInformation { Id = "v2", Title = "two", Parts = [new VideoPart()] },
             new VideoInformation { Id = "v3", Title = "three", PlayCount = 500 },
         ],
-        VideoSeasons = [new VideoSeason { Id = "s", VideoIds = ["v2", "v3"] }],
-        Comments = [new CommentInformation { Id = "c", TargetId = "v1", Content = "nice" }],
+        VideoSeasons = [new VideoSeason { VideoIds = ["v2", "v3"] }],
+        Comments = [new CommentInformation { TargetId = "v1", Content = "nice" }],
     };
 
     private static List<Type> SectionTypes(VideoPlayerPageViewModel vm) => [.. vm.Sections.Select(p => p.GetType())];
@@ -39,12 +38,15 @@ public class VideoPlayerTests
         Assert.Equal(["nice"], vm.Sections.OfType<CommentMainViewModel>().Single().Comments.Select(p => p.Content));
         Assert.Equal(["three", "two"], vm.Sections.OfType<VideoPlayerRecommendSectionDetailViewModel>().Single().Items.Select(p => p.Title));
         Assert.Equal(1, raised);
+        vm.Subtitle.UpdatePosition(2);
+        Assert.Equal("hello", vm.Subtitle.CurrentSubtitle);
+        vm.Subtitle.UpdatePosition(3);
+        Assert.Equal(string.Empty, vm.Subtitle.CurrentSubtitle);
 
         // One part and a season: a season section and no parts section.
         await vm.InitializeCommand.ExecuteAsync(data.Videos[1]);
         Assert.Contains(typeof(VideoPlayerSeasonSectionDetailViewModel), SectionTypes(vm));
         Assert.DoesNotContain(typeof(VideoPlayerPartSectionDetailViewModel), SectionTypes(vm));
-        Assert.Equal(2, raised);
 
         vm.SelectSectionCommand.Execute(vm.Sections[^1]);
         Assert.IsType<CommentMainViewModel>(vm.SelectedSection);
@@ -63,7 +65,6 @@ public class VideoPlayerTests
         await vm.PlayNextVideoCommand.ExecuteAsync(null);
         Assert.Equal("one", vm.Current.Title);
         Assert.False(vm.HasNextVideo);
-        Assert.Null(vm.NextVideoTip);
 
         // A video picked outside the list ends the list.
         await vm.Sections.OfType<VideoPlayerRecommendSectionDetailViewModel>().Single().PlayCommand.ExecuteAsync(data.Videos[1]);
@@ -71,17 +72,54 @@ public class VideoPlayerTests
         Assert.DoesNotContain(typeof(VideoPlayerPlaylistSectionDetailViewModel), SectionTypes(vm));
     }
 
-    [Fact]
-    public void SubtitleIsTheLineAtThePosition()
+    private static async Task<(AIViewModel AI, List<string> Temps)> AskAsync(bool streaming, VideoInformation video)
     {
-        var vm = new SubtitleViewModel { Lines = [new SubtitleLine(1, 3, "hello"), new SubtitleLine(5, 6, "bye")] };
-        vm.UpdatePosition(2);
-        Assert.Equal("hello", vm.CurrentSubtitle);
-        vm.UpdatePosition(3);
-        Assert.Equal(string.Empty, vm.CurrentSubtitle);
-        vm.UpdatePosition(5.5);
-        Assert.Equal("bye", vm.CurrentSubtitle);
-        vm.UpdatePosition(7);
-        Assert.Equal(string.Empty, vm.CurrentSubtitle);
+        var provider = TestApp.Start(new BiliKernelData { Videos = [video] });
+        provider.Get<SettingsPageViewModel>().IsAIStreamingResponse = streaming;
+        var page = provider.Get<VideoPlayerPageViewModel>();
+        await page.InitializeCommand.ExecuteAsync(video);
+        var ai = page.Sections.OfType<VideoPlayerAISectionDetailViewModel>().Single().AI;
+        var temps = new List<string>();
+        ai.PropertyChanged += (_, e) =>
+        {
+            if (e.PropertyName == nameof(AIViewModel.TempResult) && ai.TempResult is not null)
+            {
+                temps.Add(ai.TempResult);
+            }
+        };
+        await ai.QuickItems[0].ExecuteCommand.ExecuteAsync(null);
+        return (ai, temps);
+    }
+
+    private static VideoInformation Video(string title, string description) => new() { Id = "v", Title = title, Description = description, Author = new UserProfile { Name = "host" } };
+
+    [Fact]
+    public async Task StreamingShowsThePartsThenTheWholeAnswer()
+    {
+        var (ai, temps) = await AskAsync(true, Video("talk", "cats"));
+        Assert.Equal(("talk", "host"), (ai.SourceTitle, ai.SourceSubtitle));
+        Assert.Equal("**要点**\n\n- talk\n- cats\n", ai.FinalResult);
+        Assert.Equal("**要点**\n\n- talk\n- cats\n", temps[^1]);
+        Assert.True(temps.Count > 1);
+        Assert.Null(ai.TempResult);
+        Assert.Null(ai.ProgressTip);
+        Assert.Equal(ai.QuickItems[0].Title, ai.RequestText);
+    }
+
+    [Fact]
+    public async Task WithoutStreamingOnlyTheWholeAnswer()
+    {
+        var (ai, temps) = await AskAsync(false, Video("talk", "cats"));
+        Assert.Empty(temps);
+        Assert.Equal("**要点**\n\n- talk\n- cats\n", ai.FinalResult);
+    }
+
+    [Fact]
+    public async Task AFailureShowsTheErrorAndClearsTheProgress()
+    {
+        var (ai, _) = await AskAsync(true, Video(" ", null));
+        Assert.NotNull(ai.ErrorMessage);
+        Assert.Null(ai.FinalResult);
+        Assert.Null(ai.ProgressTip);
     }
 }

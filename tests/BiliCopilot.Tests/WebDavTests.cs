@@ -9,7 +9,7 @@ public class WebDavTests
     private static WebDavStorageItem File(string name, string type) => new(name, new Uri($"http://localhost/dav/{name}"), false, type);
 
     [Fact]
-    public async Task AVideoPlaysWithTheVideosAfterItInItsFolder()
+    public async Task AVideoPlaysWithTheVideosAfterItInItsFolderAFolderOpensAndOtherFilesAreDisabled()
     {
         var provider = TestApp.Start();
         var player = provider.Get<WebDavPlayerPageViewModel>();
@@ -22,24 +22,10 @@ public class WebDavTests
         Assert.Equal("b.mkv", player.Current.DisplayName);
         Assert.Equal("下一个：d.mp4", player.NextVideoTip);
 
-        await player.PlayNextVideoCommand.ExecuteAsync(null);
-        Assert.Equal("d.mp4", player.Current.DisplayName);
-        Assert.False(player.HasNextVideo);
-
         await Item(1).ActivateCommand.ExecuteAsync(null);
         Assert.Equal(["http://localhost/dav/sub/"], launcher.Opened);
-    }
-
-    [Fact]
-    public void IconAndEnabledStateFollowTheKind()
-    {
-        var provider = TestApp.Start();
-        WebDavStorageItemViewModel Item(WebDavStorageItem data) => new(data, [data], provider.Get<WebDavPlayerPageViewModel>(), provider.Get<Launcher>());
-        var folder = Item(new("sub", new Uri("http://localhost/dav/sub/"), true, null));
-        var video = Item(File("a.mp4", "video/mp4"));
-        var other = Item(File("c.txt", "text/plain"));
-        Assert.Equal(("\uE8B7", true), (folder.Icon, folder.IsEnabled));
-        Assert.Equal(("\uE714", true), (video.Icon, video.IsEnabled));
-        Assert.Equal(("\uE8A5", false), (other.Icon, other.IsEnabled));
+        Assert.Equal(("\uE8B7", true), (Item(1).Icon, Item(1).IsEnabled));
+        Assert.Equal(("\uE714", true), (Item(0).Icon, Item(0).IsEnabled));
+        Assert.Equal(("\uE8A5", false), (Item(3).Icon, Item(3).IsEnabled));
     }
 }

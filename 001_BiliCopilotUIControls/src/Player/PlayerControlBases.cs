@@ -12,11 +12,7 @@ public abstract class VideoPlayerPageControlBase : LayoutUserControlBase<VideoPl
 
 public abstract class SubtitleControlBase : LayoutUserControlBase<SubtitleViewModel>;
 
-public abstract class VideoPlaylistSectionBase : LayoutUserControlBase<VideoPlayerPlaylistSectionDetailViewModel>;
-
 public abstract class VideoPartsSectionBase : LayoutUserControlBase<VideoPlayerPartSectionDetailViewModel>;
-
-public abstract class VideoRecommendSectionBase : LayoutUserControlBase<VideoPlayerRecommendSectionDetailViewModel>;
 
 public abstract class PgcPlayerPageControlBase : LayoutUserControlBase<PgcPlayerPageViewModel>;
 

@@ -7,7 +7,7 @@ namespace BiliCopilot.UI.Controls.Player;
 /// <summary>
 /// 视频列表区块：点击视频即播放. 播放列表、合集和推荐区块都由它显示.
 /// </summary>
-public sealed partial class VideoListSection : VideoListSectionBase
+public partial class VideoListSection : VideoListSectionBase
 {
     public VideoListSection() => InitializeComponent();
 
@@ -16,14 +16,9 @@ public sealed partial class VideoListSection : VideoListSectionBase
 
 public abstract class VideoListSectionBase : LayoutUserControlBase<VideoPlayerListSectionDetailViewModel>;
 
-public sealed partial class VideoPlaylistSection : VideoPlaylistSectionBase
-{
-    private readonly VideoListSection _list = new();
+public sealed partial class VideoPlaylistSection : VideoListSection;
 
-    public VideoPlaylistSection() => Content = _list;
-
-    protected override void OnViewModelChanged(VideoPlayerPlaylistSectionDetailViewModel oldValue, VideoPlayerPlaylistSectionDetailViewModel newValue) => _list.ViewModel = newValue;
-}
+public sealed partial class VideoRecommendSection : VideoListSection;
 
 public sealed partial class VideoSeasonSection : VideoSeasonSectionBase
 {
@@ -32,13 +27,4 @@ public sealed partial class VideoSeasonSection : VideoSeasonSectionBase
     public VideoSeasonSection() => Content = _list;
 
     protected override void OnViewModelChanged(VideoPlayerSeasonSectionDetailViewModel oldValue, VideoPlayerSeasonSectionDetailViewModel newValue) => _list.ViewModel = newValue;
-}
-
-public sealed partial class VideoRecommendSection : VideoRecommendSectionBase
-{
-    private readonly VideoListSection _list = new();
-
-    public VideoRecommendSection() => Content = _list;
-
-    protected override void OnViewModelChanged(VideoPlayerRecommendSectionDetailViewModel oldValue, VideoPlayerRecommendSectionDetailViewModel newValue) => _list.ViewModel = newValue;
 }

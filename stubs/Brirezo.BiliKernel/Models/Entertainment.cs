@@ -21,8 +21,6 @@ public sealed class SeasonInformation
 
     public string Description { get; set; }
 
-    public Uri Cover { get; set; }
-
     public long PlayCount { get; set; }
 
     public long CommentCount { get; set; }

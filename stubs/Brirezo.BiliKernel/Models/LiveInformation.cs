@@ -3,8 +3,6 @@ namespace Brirezo.BiliKernel.Models;
 
 public sealed class LiveInformation
 {
-    public string Id { get; set; }
-
     public string Title { get; set; }
 
     public Uri Cover { get; set; }

@@ -32,7 +32,5 @@ public sealed class NotifyMessage
 {
     public NotifyMessageType Type { get; set; }
 
-    public string Content { get; set; }
-
     public bool IsUnread { get; set; }
 }

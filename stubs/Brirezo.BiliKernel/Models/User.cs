@@ -31,6 +31,4 @@ public sealed class FollowGroup
     public string Id { get; set; }
 
     public string Name { get; set; }
-
-    public int Count { get; set; }
 }

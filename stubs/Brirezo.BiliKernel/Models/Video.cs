@@ -22,28 +22,27 @@ public sealed class VideoInformation
     public int OnlineCount { get; set; }
 
     public List<VideoPart> Parts { get; set; } = [];
+
+    public List<SubtitleLine> Subtitles { get; set; } = [];
 }
 
 public sealed class VideoPart
 {
-    public string Id { get; set; }
-
     public string Title { get; set; }
 }
 
+/// <summary>
+/// One subtitle line, shown from <see cref="Start"/> until <see cref="End"/> (seconds).
+/// </summary>
+public sealed record SubtitleLine(double Start, double End, string Text);
+
 public sealed class VideoSeason
 {
-    public string Id { get; set; }
-
-    public string Title { get; set; }
-
     public List<string> VideoIds { get; set; } = [];
 }
 
 public sealed class CommentInformation
 {
-    public string Id { get; set; }
-
     public string TargetId { get; set; }
 
     public UserProfile User { get; set; }

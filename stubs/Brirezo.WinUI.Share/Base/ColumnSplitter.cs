@@ -23,7 +23,7 @@ public sealed class ColumnSplitter : UserControl
     private const double HiddenColumnWidth = 40;
     private double _shownWidth;
     private readonly Border _handle = new() { Width = 4, Background = new Microsoft.UI.Xaml.Media.SolidColorBrush(Microsoft.UI.Colors.Transparent), ManipulationMode = ManipulationModes.TranslateX };
-    private readonly Button _button = new() { VerticalAlignment = VerticalAlignment.Bottom, Padding = new Thickness(4), Content = new SymbolIcon(Symbol.Back) };
+    private readonly Button _button = new() { VerticalAlignment = VerticalAlignment.Bottom, Padding = new Thickness(4) };
 
     public ColumnSplitter()
     {

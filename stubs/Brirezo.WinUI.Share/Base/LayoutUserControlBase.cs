@@ -33,9 +33,6 @@ public abstract class LayoutUserControlBase<TViewModel> : UserControl
         set => SetValue(ViewModelProperty, value);
     }
 
-    /// <summary>
-    /// The control's x:Bind start and stop hooks, or null.
-    /// </summary>
     protected virtual ControlBindings ControlBindings => null;
 
     protected virtual void OnViewModelChanged(TViewModel oldValue, TViewModel newValue)

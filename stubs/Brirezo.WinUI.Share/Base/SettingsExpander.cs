@@ -23,7 +23,7 @@ public sealed class SettingsExpander : Expander
         {
             foreach (var item in e.NewItems ?? Array.Empty<object>())
             {
-                _items.Children.Add(item as UIElement ?? new TextBlock { Text = item?.ToString() });
+                _items.Children.Add((UIElement)item);
             }
         };
         Loaded += (_, _) =>

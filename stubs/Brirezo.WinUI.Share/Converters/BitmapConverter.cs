@@ -5,15 +5,12 @@ using Microsoft.UI.Xaml.Media.Imaging;
 namespace Brirezo.WinUI.Share.Converters;
 
 /// <summary>
-/// An image address (<see cref="Uri"/> or string) to a <see cref="BitmapImage"/>; null when there is none.
+/// An image address to a <see cref="BitmapImage"/>; null when there is none.
 /// </summary>
 public sealed class BitmapConverter : IValueConverter
 {
     public object Convert(object value, Type targetType, object parameter, string language)
-    {
-        var uri = value as Uri ?? (Uri.TryCreate(value as string, UriKind.Absolute, out var parsed) ? parsed : null);
-        return uri is null ? null : new BitmapImage(uri);
-    }
+        => value is Uri uri ? new BitmapImage(uri) : null;
 
     public object ConvertBack(object value, Type targetType, object parameter, string language)
         => throw new NotSupportedException();

@@ -15,8 +15,6 @@ public interface IPlayerService
 
 public sealed class PlayerService(BiliKernelData data) : IPlayerService
 {
-    private const int RecommendCount = 10;
-
     /// <summary>
     /// The video, its season and the other videos as recommendations, most played first.
     /// </summary>
@@ -25,7 +23,7 @@ public sealed class PlayerService(BiliKernelData data) : IPlayerService
         var video = data.Videos.FirstOrDefault(p => p.Id == videoId) ?? throw new KeyNotFoundException($"No video {videoId}.");
         var season = data.VideoSeasons.FirstOrDefault(p => p.VideoIds.Contains(videoId));
         var seasonVideos = season?.VideoIds.Select(id => data.Videos.FirstOrDefault(p => p.Id == id)).OfType<VideoInformation>().ToList() ?? [];
-        var recommends = data.Videos.Where(p => p.Id != videoId).OrderByDescending(p => p.PlayCount).Take(RecommendCount).ToList();
+        var recommends = data.Videos.Where(p => p.Id != videoId).OrderByDescending(p => p.PlayCount).ToList();
         return Task.FromResult(new VideoPlayerView(video, season, seasonVideos, recommends));
     }
 
