@@ -10,11 +10,11 @@ using BiliCopilot.UI.Pages;
 using BiliCopilot.UI.ViewModels.Components;
 using BiliCopilot.UI.ViewModels.Items;
 using BiliCopilot.UI.ViewModels.View;
-using CommunityToolkit.Mvvm.Input;
 using Brirezo.BiliKernel;
 using Brirezo.BiliKernel.Bili.Message;
 using Brirezo.BiliKernel.Bili.User;
 using Brirezo.BiliKernel.Models;
+using CommunityToolkit.Mvvm.Input;
 using FluentIcons.Common;
 using Microsoft.UI.Xaml;
 

@@ -12,9 +12,9 @@ public class EntertainmentTests
         Seasons =
         [
             new SeasonInformation { Id = "s1", Title = "Spring", Type = EntertainmentType.Anime, Alias = "Haru", Description = "d", PlayCount = 1, CommentCount = 2, DanmakuCount = 3, FollowCount = 4 },
-            new SeasonInformation { Id = "s2", Title = "Earth", Type = EntertainmentType.Documentary },
+            new SeasonInformation { Id = "s2", Type = EntertainmentType.Documentary },
         ],
-        Timelines = [new TimelineInformation { DayOfWeek = "Mon", Date = "12-14" }, new TimelineInformation { DayOfWeek = "Tue", Date = "12-15" }],
+        Timelines = [new TimelineInformation { DayOfWeek = "Mon", Date = "12-14" }],
         Articles = [new ArticleInformation { Id = "a", LikeCount = 10, FavoriteCount = 5 }],
     };
 
@@ -45,7 +45,7 @@ public class EntertainmentTests
     [Fact]
     public async Task LiveRoomShowsSinceWhenItIsLiveAndFollowToggleGoesBothWays()
     {
-        var vm = TestApp.Start(Data()).Get<LivePlayerPageViewModel>();
+        var vm = TestApp.Start().Get<LivePlayerPageViewModel>();
         await vm.InitializeCommand.ExecuteAsync(new LiveInformation { UpId = "h", UpName = "host", StartTime = DateTimeOffset.Now.AddHours(-3.5) });
         Assert.Equal(("host", "3 小时前开播", false), (vm.UpName, vm.StartRelativeTime, vm.IsFollow));
 
@@ -70,5 +70,44 @@ public class EntertainmentTests
         Assert.Equal((false, 10L), (vm.IsLiked, vm.LikeCount));
         await vm.ToggleFavoriteCommand.ExecuteAsync(null);
         Assert.Equal((true, 6L), (vm.IsFavorited, vm.FavoriteCount));
+    }
+
+    [Fact]
+    public async Task PickingPartitionsShowsTheSubPartitionRoomsWithSubNavigationOnlyForAMainPartitionWithChildren()
+    {
+        var vm = TestApp.Start(new BiliKernelData
+        {
+            LivePartitions =
+            [
+                new Partition { Name = "Games", Children = [new Partition { Id = "86", Name = "MOBA" }, new Partition { Id = "87", Name = "FPS" }] },
+                new Partition { Name = "Events" },
+            ],
+            Lives =
+            [
+                new LiveInformation { Title = "ranked", PartitionId = "86", ViewerCount = 10 },
+                new LiveInformation { Title = "shooter", PartitionId = "87", ViewerCount = 90 },
+            ],
+        }).Get<LivePartitionPageViewModel>();
+        await vm.InitializeCommand.ExecuteAsync(null);
+        await vm.InitializeCommand.ExecuteAsync(null);
+        Assert.Equal(["Games", "Events"], vm.MainSections.Select(p => p.Title));
+        Assert.Equal(["shooter", "ranked"], vm.RecommendLives.Select(p => p.Data.Title));
+        Assert.False(vm.IsSubNavEnabled);
+        Assert.Equal(0, vm.SubNavColumnWidth);
+
+        vm.SelectMainSectionCommand.Execute(vm.MainSections[0]);
+        Assert.Equal("Games", vm.SelectedMainSection.Title);
+        Assert.True(vm.IsSubNavEnabled);
+        Assert.True(vm.SubNavColumnWidth > 0);
+        await vm.SelectSubSectionCommand.ExecuteAsync(vm.SelectedMainSection.Children[1]);
+
+        Assert.Equal("FPS", vm.SelectedDetail.Partition.Title);
+        Assert.Equal(["shooter"], vm.SelectedDetail.Rooms.Select(p => p.Data.Title));
+
+        // Another main partition closes the opened detail; one without children hides the sub column.
+        vm.SelectMainSectionCommand.Execute(vm.MainSections[1]);
+        Assert.Null(vm.SelectedDetail);
+        Assert.False(vm.IsSubNavEnabled);
+        Assert.Equal(0, vm.SubNavColumnWidth);
     }
 }

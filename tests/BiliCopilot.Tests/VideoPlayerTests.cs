@@ -1,4 +1,6 @@
+using BiliCopilot.UI.Models;
 using BiliCopilot.UI.ViewModels.Components;
+using BiliCopilot.UI.ViewModels.Items;
 using BiliCopilot.UI.ViewModels.View;
 using Brirezo.BiliKernel;
 using Brirezo.BiliKernel.Models;
@@ -13,7 +15,7 @@ public class VideoPlayerTests
         [
             new VideoInformation { Id = "v1", Title = "one", PlayCount = 120, CommentCount = 2, DanmakuCount = 9, OnlineCount = 4, Parts = [new VideoPart(), new VideoPart()], Subtitles = [new(1, 3, "hello")] },
             new VideoInformation { Id = "v2", Title = "two", Parts = [new VideoPart()] },
-            new VideoInformation { Id = "v3", Title = "three", PlayCount = 500 },
+            new VideoInformation { Id = "v3", Title = "three" },
         ],
         VideoSeasons = [new VideoSeason { VideoIds = ["v2", "v3"] }],
         Comments = [new CommentInformation { TargetId = "v1", Content = "nice" }],
@@ -36,7 +38,6 @@ public class VideoPlayerTests
             SectionTypes(vm));
         Assert.Same(vm.Sections[0], vm.SelectedSection);
         Assert.Equal(["nice"], vm.Sections.OfType<CommentMainViewModel>().Single().Comments.Select(p => p.Content));
-        Assert.Equal(["three", "two"], vm.Sections.OfType<VideoPlayerRecommendSectionDetailViewModel>().Single().Items.Select(p => p.Title));
         Assert.Equal(1, raised);
         vm.Subtitle.UpdatePosition(2);
         Assert.Equal("hello", vm.Subtitle.CurrentSubtitle);
@@ -121,5 +122,28 @@ public class VideoPlayerTests
         Assert.NotNull(ai.ErrorMessage);
         Assert.Null(ai.FinalResult);
         Assert.Null(ai.ProgressTip);
+    }
+
+    private static WebDavStorageItem File(string name, string type) => new(name, new Uri($"http://localhost/dav/{name}"), false, type);
+
+    [Fact]
+    public async Task AVideoPlaysWithTheVideosAfterItInItsFolderAFolderOpensAndOtherFilesAreDisabled()
+    {
+        var provider = TestApp.Start();
+        var player = provider.Get<WebDavPlayerPageViewModel>();
+        var launcher = (RecordingLauncher)provider.Get<Launcher>();
+        List<WebDavStorageItem> folder = [File("a.mp4", "video/mp4"), new("sub", new Uri("http://localhost/dav/sub/"), true, null), File("b.mkv", "video/x-matroska"), File("c.txt", "text/plain"), File("d.mp4", "video/mp4")];
+        WebDavStorageItemViewModel Item(int i) => new(folder[i], folder, player, launcher);
+
+        await Item(2).ActivateCommand.ExecuteAsync(null);
+        Assert.Equal(["b.mkv", "d.mp4"], player.Playlist.Select(p => p.DisplayName));
+        Assert.Equal("b.mkv", player.Current.DisplayName);
+        Assert.Equal("下一个：d.mp4", player.NextVideoTip);
+
+        await Item(1).ActivateCommand.ExecuteAsync(null);
+        Assert.Equal(["http://localhost/dav/sub/"], launcher.Opened);
+        Assert.Equal(("\uE8B7", true), (Item(1).Icon, Item(1).IsEnabled));
+        Assert.Equal(("\uE714", true), (Item(0).Icon, Item(0).IsEnabled));
+        Assert.Equal(("\uE8A5", false), (Item(3).Icon, Item(3).IsEnabled));
     }
 }

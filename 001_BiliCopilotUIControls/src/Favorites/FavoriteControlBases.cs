@@ -9,3 +9,5 @@ namespace BiliCopilot.UI.Controls.Favorites;
 public abstract class UgcFavoriteControlBase : LayoutUserControlBase<UgcFavoriteViewModel>;
 
 public abstract class VideoFavoriteControlBase : LayoutUserControlBase<VideoFavoriteViewModel>;
+
+public abstract class FavoriteFolderControlBase : LayoutUserControlBase<FavoriteFolderViewModelBase>;
