@@ -1,4 +1,7 @@
+using System.Text.Json;
+using System.Text.Json.Nodes;
 using BiliCopilot.UI.Extensions;
+using BiliCopilot.UI.Models;
 using Brirezo.BiliKernel;
 using Brirezo.BiliKernel.Resolvers.WinUIToken;
 using Microsoft.Extensions.DependencyInjection;
@@ -19,12 +22,12 @@ public partial class App : Application
 
     protected override void OnLaunched(LaunchActivatedEventArgs args)
     {
-        var seedPath = Path.Combine(AppContext.BaseDirectory, "seed.json");
+        var seed = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "seed.json")));
         GlobalDependencies.ServiceProvider = new ServiceCollection()
-            .AddBiliCopilot(BiliKernelData.Load(seedPath), AppDataFolder)
+            .AddBiliCopilot(seed.Deserialize<BiliKernelData>(JsonSerializerOptions.Web), AppDataFolder)
             .AddSingleton<IBiliTokenResolver>(new WinUITokenResolver(AppDataFolder))
             .BuildServiceProvider();
-        _window = new MainWindow(seedPath);
+        _window = new MainWindow(seed["webDav"].Deserialize<List<WebDavStorageItem>>(JsonSerializerOptions.Web));
         _window.Activate();
     }
 }

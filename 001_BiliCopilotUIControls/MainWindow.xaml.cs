@@ -1,5 +1,3 @@
-using System.Text.Json;
-using System.Text.Json.Nodes;
 using BiliCopilot.UI.Controls.Favorites;
 using BiliCopilot.UI.Controls.Message;
 using BiliCopilot.UI.Controls.Popular;
@@ -25,7 +23,7 @@ namespace BiliCopilot.UI;
 /// </summary>
 public sealed partial class MainWindow : Window
 {
-    public MainWindow(string seedPath)
+    public MainWindow(List<WebDavStorageItem> davItems)
     {
         T Get<T>() => GlobalDependencies.Get<T>(this);
         var data = Get<BiliKernelData>();
@@ -33,7 +31,6 @@ public sealed partial class MainWindow : Window
         var anime = Get<AnimePageViewModel>();
         var cinema = Get<CinemaPageViewModel>();
         var notifications = Get<MessagePageViewModel>().Sections;
-        var davItems = JsonNode.Parse(File.ReadAllText(seedPath))["webDav"].Deserialize<List<WebDavStorageItem>>(JsonSerializerOptions.Web);
         Video = Get<VideoPlayerPageViewModel>();
         Chat = new(data.ChatSessions[0].User.Id, Get<IMessageService>(), launcher);
         InitializeComponent();

@@ -1,5 +1,4 @@
 // Stand-in for the site's kernel: the in-memory data that the stand-in services serve and change.
-using System.Text.Json;
 using Brirezo.BiliKernel.Models;
 
 namespace Brirezo.BiliKernel;
@@ -41,7 +40,4 @@ public sealed class BiliKernelData
     /// Ids of the users that the signed-in user follows.
     /// </summary>
     public List<string> Followings { get; set; } = [];
-
-    public static BiliKernelData Load(string path)
-        => JsonSerializer.Deserialize<BiliKernelData>(File.ReadAllText(path), JsonSerializerOptions.Web);
 }
