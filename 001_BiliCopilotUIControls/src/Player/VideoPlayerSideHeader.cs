@@ -25,6 +25,10 @@ namespace BiliCopilot.UI.Controls.Player
                 return;
             }
 
+            // Re-attached after an unload; removed first so a view model set before load isn't
+            // subscribed twice.
+            this.ViewModel.SectionInitialized -= this.OnViewModelSectionInitialized;
+            this.ViewModel.SectionInitialized += this.OnViewModelSectionInitialized;
             InitializeChildPartitions();
         }
 
