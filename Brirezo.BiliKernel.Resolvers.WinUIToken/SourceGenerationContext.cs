@@ -1,9 +1,10 @@
 using System.Text.Json.Serialization;
+using Brirezo.BiliKernel.Models.Authorization;
 
 namespace Brirezo.BiliKernel.Resolvers.WinUIToken
 {
     [JsonSourceGenerationOptions(WriteIndented = true)]
-    [JsonSerializable(typeof(global::Brirezo.BiliKernel.Models.Authorization.BiliToken))]
+    [JsonSerializable(typeof(BiliToken))]
     internal sealed partial class SourceGenerationContext : JsonSerializerContext
     {
     }

@@ -3,7 +3,7 @@ namespace BiliCopilot.UI.Controls.Article
     /// <summary>
     /// Tool bar of the article reader.
     /// </summary>
-    public sealed partial class ArticleReaderToolBar : global::BiliCopilot.UI.Controls.Article.ArticleReaderPageControlBase
+    public sealed partial class ArticleReaderToolBar : ArticleReaderPageControlBase
     {
         /// <summary>
         /// ArticleReaderToolBar

@@ -1,3 +1,5 @@
+using Brirezo.WinUI.Share.Base;
+
 namespace BiliCopilot.UI.Controls.Components
 {
     public sealed partial class AccountCard : HeaderAccountControlBase
@@ -11,13 +13,13 @@ namespace BiliCopilot.UI.Controls.Components
         /// Gives the base class this card's x:Bind start and stop-tracking hooks, or null while
         /// Bindings is absent.
         /// </summary>
-        protected override Brirezo.WinUI.Share.Base.ControlBindings ControlBindings 
+        protected override ControlBindings ControlBindings
         {
             get
             {
                 if (this.Bindings is not null)
                 {
-                    return new Brirezo.WinUI.Share.Base.ControlBindings(this.Bindings.Initialize, this.Bindings.StopTracking);
+                    return new ControlBindings(this.Bindings.Initialize, this.Bindings.StopTracking);
                 }
 
                 return null;

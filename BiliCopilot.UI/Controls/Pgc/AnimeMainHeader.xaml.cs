@@ -3,7 +3,7 @@ namespace BiliCopilot.UI.Controls.Pgc
     /// <summary>
     /// 动画页面的主头部控件.
     /// </summary>
-    public sealed partial class AnimeMainHeader : global::BiliCopilot.UI.Controls.Pgc.AnimePageControlBase
+    public sealed partial class AnimeMainHeader : AnimePageControlBase
     {
         /// <summary>
         /// AnimeMainHeader.

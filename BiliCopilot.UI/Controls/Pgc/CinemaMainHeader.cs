@@ -1,6 +1,6 @@
 namespace BiliCopilot.UI.Controls.Pgc
 {
-    public sealed partial class CinemaMainHeader : global::BiliCopilot.UI.Controls.Pgc.CinemaPageControlBase
+    public sealed partial class CinemaMainHeader : CinemaPageControlBase
     {
         /// <summary>
         /// CinemaMainHeader constructor

@@ -1,14 +1,16 @@
-using global::Microsoft.UI.Xaml;
-using global::Microsoft.UI.Xaml.Controls;
-using global::System;
-using global::System.Linq;
+using BiliCopilot.UI.ViewModels.Items;
+using BiliCopilot.UI.ViewModels.View;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using System;
+using System.Linq;
 
 namespace BiliCopilot.UI.Controls.Player
 {
     /// <summary>
     /// VideoPlayerSideHeader
     /// </summary>
-    public sealed partial class VideoPlayerSideHeader : global::BiliCopilot.UI.Controls.Player.VideoPlayerPageControlBase
+    public sealed partial class VideoPlayerSideHeader : VideoPlayerPageControlBase
     {
         public VideoPlayerSideHeader()
         {
@@ -42,7 +44,7 @@ namespace BiliCopilot.UI.Controls.Player
             this.Selector.SelectionChanged -= this.OnSelectorChanged;
         }
 
-        protected override void OnViewModelChanged(global::BiliCopilot.UI.ViewModels.View.VideoPlayerPageViewModel oldValue, global::BiliCopilot.UI.ViewModels.View.VideoPlayerPageViewModel newValue)
+        protected override void OnViewModelChanged(VideoPlayerPageViewModel oldValue, VideoPlayerPageViewModel newValue)
         {
             if (oldValue is not null)
             {
@@ -68,7 +70,7 @@ namespace BiliCopilot.UI.Controls.Player
             // then.
             if (sender.SelectedItem != null)
             {
-                var section = (sender.SelectedItem as SelectorBarItem).Tag as global::BiliCopilot.UI.ViewModels.Items.IPlayerSectionDetailViewModel;
+                var section = (sender.SelectedItem as SelectorBarItem).Tag as IPlayerSectionDetailViewModel;
                 this.ViewModel.SelectSectionCommand.Execute(section);
             }
         }
@@ -94,7 +96,7 @@ namespace BiliCopilot.UI.Controls.Player
             }
 
             // Matched by reference to the view model's section; with no match nothing is selected.
-            Selector.SelectedItem = Selector.Items.FirstOrDefault(p => p.Tag == (object)ViewModel.SelectedSection);
+            Selector.SelectedItem = Selector.Items.FirstOrDefault(p => p.Tag == ViewModel.SelectedSection);
         }
     }
 }

@@ -3,7 +3,7 @@ namespace BiliCopilot.UI.Controls.Player
     /// <summary>
     /// VideoPlayerTransportLeftPanel
     /// </summary>
-    public sealed partial class VideoPlayerTransportLeftPanel : global::BiliCopilot.UI.Controls.Player.VideoPlayerPageControlBase
+    public sealed partial class VideoPlayerTransportLeftPanel : VideoPlayerPageControlBase
     {
         /// <summary>
         /// One-way bindings keep the button in step with view model updates.
