@@ -31,7 +31,7 @@ namespace BiliCopilot.UI.Controls.Player
             // subscribed twice.
             this.ViewModel.SectionInitialized -= this.OnViewModelSectionInitialized;
             this.ViewModel.SectionInitialized += this.OnViewModelSectionInitialized;
-            InitializeChildPartitions();
+            InitializeSections();
         }
 
         protected override void OnControlUnloaded()
@@ -59,10 +59,10 @@ namespace BiliCopilot.UI.Controls.Player
             newValue.SectionInitialized += OnViewModelSectionInitialized;
             // Rebuild now as well, because the new view model may already hold its sections before
             // SectionInitialized fires.
-            InitializeChildPartitions();
+            InitializeSections();
         }
 
-        private void OnViewModelSectionInitialized(object sender, EventArgs e) => InitializeChildPartitions();
+        private void OnViewModelSectionInitialized(object sender, EventArgs e) => InitializeSections();
 
         private void OnSelectorChanged(SelectorBar sender, SelectorBarSelectionChangedEventArgs args)
         {
@@ -78,7 +78,7 @@ namespace BiliCopilot.UI.Controls.Player
         /// <summary>
         /// Callers call this only once ViewModel is non-null.
         /// </summary>
-        private void InitializeChildPartitions()
+        private void InitializeSections()
         {
             // Cleared first because this runs on load, on view model change and on every
             // SectionInitialized.
