@@ -1,4 +1,3 @@
-using System.CodeDom.Compiler;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;
